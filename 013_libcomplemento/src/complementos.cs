@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using lib_q;
 using lib_nomina12;
-using lib_nomina11;
 
 namespace lib_complemento {
     public class eInf_aduanera {

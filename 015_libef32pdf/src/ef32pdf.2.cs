@@ -317,7 +317,7 @@ namespace lib_ef32pdf
             retval = pf.pg_text(c1.notario.dn_EntidadFederativa, 500, y);
             retval = pf.pg_text(c1.notario.dn_Adscripcion, 750, y);
             retval = pf.pg_text(c1.notario.do_NumInstrumentoNotarial, 900, y);
-            retval = pf.pg_text(Q.editf(c1.notario.do_FechaInstNotarial, "aaaa-mm-dd"), 1250, y);
+            retval = pf.pg_text(c1.notario.do_FechaInstNotarial, 1250, y);
             retval = pf.pg_text_d(Q.editn(c1.notario.do_Subtotal, "zzzzzz,zzz.99"), 1400, y, 1580);
             retval = pf.pg_text_d(Q.editn(c1.notario.do_IVA, "zzzzzz,zzz.99"), 1600, y, 1780);
             retval = pf.pg_text_d(Q.editn(c1.notario.do_MontoOperacion, "zzzzzz,zzz.99"), 1800, y, 2000);
@@ -874,7 +874,7 @@ namespace lib_ef32pdf
                     y = y + 30;
                     foreach (eIncapacidad12 inc12 in nom12.incapacidades)
                     {
-                        retval = pf.pg_text(Q.editn(inc12.TipoIncapacidad, "999"), 370, y);
+                        retval = pf.pg_text(inc12.TipoIncapacidad, 370, y);
                         retval = pf.pg_text(Q.editn(inc12.DiasIncapacidad, "zzzz"), 500, y);
                         retval = pf.pg_text(Q.editn(inc12.ImporteMonetario, "zzzz,zzz.99"), 650, y);
                         y = y + 30;

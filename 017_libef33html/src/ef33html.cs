@@ -8,7 +8,7 @@ using System.Net;
 
 using lib_ef33;
 
-using lib_00;
+using Z = Lib.Data.ConnectionStrings;
 using lib_r;
 using lib_q;
 

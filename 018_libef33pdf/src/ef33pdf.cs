@@ -951,7 +951,7 @@ namespace lib_ef33pdf
             x1 = pf.pg_text(c1.notario.dn_Adscripcion, 750, y);
             x1 = pf.pg_text(c1.notario.do_NumInstrumentoNotarial, 900, y);
             // The instrument date is shown as a date only, without time.
-            x1 = pf.pg_text(Q.editf(c1.notario.do_FechaInstNotarial,"aaaa-mm-dd"), 1250, y);
+            x1 = pf.pg_text(c1.notario.do_FechaInstNotarial, 1250, y);
             x1 = pf.pg_text_d(Q.editn(c1.notario.do_Subtotal, "zzzzzz,zzz.99"), 1400, y,1580);
             x1 = pf.pg_text_d(Q.editn(c1.notario.do_IVA, "zzzzzz,zzz.99"), 1600, y,1780);
             x1 = pf.pg_text_d(Q.editn(c1.notario.do_MontoOperacion, "zzzzzz,zzz.99"), 1800, y,2000);
@@ -1448,7 +1448,7 @@ namespace lib_ef33pdf
                     y7 += 30;
                     foreach(eIncapacidad12 inca in n.incapacidades)
                     {
-                        x1 = pf.pg_text(Q.editn(inca.TipoIncapacidad,"999"), 370, y7);
+                        x1 = pf.pg_text(inca.TipoIncapacidad, 370, y7);
                         x1 = pf.pg_text(Q.editn(inca.DiasIncapacidad,"zzzz"), 500, y7);
                         x1 = pf.pg_text(Q.editn(inca.ImporteMonetario,"zzzz,zzz.99"), 650, y7);
                         y7 += 30;

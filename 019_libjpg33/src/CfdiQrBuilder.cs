@@ -8,7 +8,7 @@ using Gma.QrCodeNet.Encoding.Windows.Render;
 
 namespace lib_jpg33
 {
-    public class CfdiQrBuilder
+    public class jpg33
     {
         /// <summary>
         /// Encodes let_barra at error-correction level M into a 400x400 bitmap with no quiet zone.
@@ -60,7 +60,7 @@ namespace lib_jpg33
                 return "Error gen barra " + let_barra;
 
             // opening destination file for writing
-            let_barra = lib_r.FileStore.saveFile5(fname, bufBarra);
+            let_barra = lib_r.R.saveFile5(fname, bufBarra);
             if (let_barra != "")
                 return let_barra;
             return "";
@@ -147,11 +147,11 @@ namespace lib_jpg33
             else if (doc1.SelectSingleNode("//retencion:Receptor/Extranjero", xnm4) != null) // EXTRANJERO
             {
                 rfcExt = doc1.SelectSingleNode("//retencion:Receptor/Extranjero/@NumRegIdTrib", xnm4).Value;
-                rfcExt = lib_q.FieldFormatter.editc(rfcExt, "x(20)");
+                rfcExt = lib_q.Q.editc(rfcExt, "x(20)");
             }
             string UUID = doc1.SelectSingleNode("//tfd:TimbreFiscalDigital/@UUID", xnm4).Value;
             string totalO = doc1.SelectSingleNode("//retencion:Totales/@montoTotOperacion", xnm4).Value;
-            totalO = lib_q.FieldFormatter.editn(totalO, "9(10).999999");
+            totalO = lib_q.Q.editn(lib_q.Q.tod(totalO), "9(10).999999");
             let_barra = "?re=" + rfcEmisor;
             if (rfcRe != "")
                 let_barra = let_barra + "&rr=" + rfcRe;
@@ -179,7 +179,7 @@ namespace lib_jpg33
             var total = xd2.SelectSingleNode("//cfdi:Comprobante/@total", xnm4).Value;
             var UUID = xd2.SelectSingleNode("//tfd:TimbreFiscalDigital/@UUID", xnm4).Value;
 
-            let_barra = "?re=" + rfcEmisor + "&rr=" + rfcReceptor + "&tt=" + lib_q.FieldFormatter.editn(total, "9(10).999999") +
+            let_barra = "?re=" + rfcEmisor + "&rr=" + rfcReceptor + "&tt=" + lib_q.Q.editn(lib_q.Q.tod(total), "9(10).999999") +
                 "&id=" + UUID.ToUpper();
             return "";
         }

@@ -40,13 +40,13 @@ namespace lib_pdf
                 return -41;
             if (modo == 'L')
             {
-                document = new Document(PageSize.LETTER.Rotate());
+                document = new Document(PageSize.Letter.Rotate());
                 size_x = 2720;
                 size_y = 2100;
             }
             else
             {
-                document = new Document(PageSize.LETTER);
+                document = new Document(PageSize.Letter);
                 size_x = 2100;
                 size_y = 2720;
 
@@ -209,7 +209,7 @@ namespace lib_pdf
             cb.BeginText();
             cb.SetFontAndSize(this.b_font, this.font_size);
 
-            cb.SetRGBColorFill(this.font_fc_red, this.font_fc_green, this.font_fc_blue);
+            cb.SetRgbColorFill(this.font_fc_red, this.font_fc_green, this.font_fc_blue);
             cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, str, x_fin, y_fin, 0);
             cb.EndText();
             return 0;
@@ -231,7 +231,7 @@ namespace lib_pdf
             cb.BeginText();
             cb.SetFontAndSize(this.b_font, this.font_size);
 
-            cb.SetRGBColorFill(this.font_fc_red, this.font_fc_green, this.font_fc_blue);
+            cb.SetRgbColorFill(this.font_fc_red, this.font_fc_green, this.font_fc_blue);
             cb.ShowTextAligned(PdfContentByte.ALIGN_RIGHT, str, x_fin2, y_fin, 0);
             cb.EndText();
             return 0;
@@ -266,7 +266,7 @@ namespace lib_pdf
             cb.BeginText();
             cb.SetFontAndSize(this.b_font, this.font_size);
 
-            cb.SetRGBColorFill(this.font_fc_red, this.font_fc_green, this.font_fc_blue);
+            cb.SetRgbColorFill(this.font_fc_red, this.font_fc_green, this.font_fc_blue);
             for (i = 0; i < n_lin; i++)// mientras no agote numero de lineas a imprimir
             {
                 cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, lin[i], x_ini, y_fin, 0);
@@ -524,7 +524,7 @@ namespace lib_pdf
                 return -2;
             float lwidth2 = conv_pen_mm_p(lwidth);
             cb.SetLineWidth(lwidth2);
-            cb.SetRGBColorFill(red, green, blue);
+            cb.SetRgbColorFill(red, green, blue);
             cb.MoveTo(x1_fin, y1_fin);
             cb.LineTo(x2_fin, y1_fin);
             cb.LineTo(x2_fin, y2_fin);
@@ -553,7 +553,7 @@ namespace lib_pdf
                 return -2;
             float lwidth2 = conv_pen_mm_p(lwidth);
             cb.SetLineWidth(lwidth2);
-            cb.SetRGBColorStroke(red, green, blue);
+            cb.SetRgbColorStroke(red, green, blue);
             cb.MoveTo(x1_fin, y1_fin);
             cb.LineTo(x2_fin, y2_fin);
             cb.Stroke();
@@ -879,7 +879,7 @@ namespace lib_pdf
                 switch (tipo)
                 {
                     case "PDF417":
-                        BarcodePDF417 p417 = new BarcodePDF417();
+                        BarcodePdf417 p417 = new BarcodePdf417();
                         str = str.ToUpper();
                         for (int j = 0; j < str.Length; j++)
                         {
@@ -957,8 +957,12 @@ namespace lib_pdf
                         str = str.Replace("\n", System.Text.Encoding.ASCII.GetString(new byte[] { 13, 10 }));
                         // The width and height are passed in their raw units, not converted to
                         // points.
-                        BarcodeQRCode qrc = new BarcodeQRCode(str, ancho, largo, null);
-                        img1 = qrc.GetImage();
+                        // iTextSharp.LGPLv2.Core no trae BarcodeQRCode: la matriz la da ZXing
+                        var qrc = new ZXing.QrCode.QRCodeWriter().encode(str, ZXing.BarcodeFormat.QR_CODE, ancho, largo);
+                        byte[] pix = new byte[qrc.Width * qrc.Height];
+                        for (int j = 0; j < pix.Length; j++)
+                            pix[j] = (byte)(qrc[j % qrc.Width, j / qrc.Width] ? 0 : 255);
+                        img1 = iTextSharp.text.Image.GetInstance(qrc.Width, qrc.Height, 1, 8, pix);
                         break;
                 }
 

@@ -9,17 +9,17 @@ namespace lib_ss
 /// Wraps one MySqlConnection. Failures are not thrown: most methods record the reason in err_txt
 /// and return an empty string, zero, a 1900-01-01 date, null or another sentinel.
 /// </summary>
-public class SqlHelper
-{ /* SqlHelper */
+public class ss
+{ /* ss */
 /// <summary>
-/// Only the calls that set it clear it first (Connect does not; the sql_dataset overloads,
+/// Only the calls that set it clear it first (ini does not; the sql_dataset overloads,
 /// sql_dataset2 and sql_datatable with a timeout do), so a value left here may come from an earlier
 /// call.
 /// </summary>
 public string err_txt="";
 //---------------------------------------------------------------------------
-public int Connect(string conn)
-{ /* Connect */
+public int ini(string conn)
+{ /* ini */
 try
     {
     Connection = new MySqlConnection(conn);
@@ -49,13 +49,13 @@ catch (System.Exception ex1)
     return -1;
     }
 return 0;
-} /* Connect */
+} /* ini */
 //---------------------------------------------------------------------------
 public MySqlConnection Connection;
 //---------------------------------------------------------------------------
 public void Dispose()
 { /* Dispose */
-// Returns early when Connect was never called, so the cursor fields and the open reader are left
+// Returns early when ini was never called, so the cursor fields and the open reader are left
 // as they are in that case.
 if (Connection==null) return;
 row=null;
@@ -1230,5 +1230,5 @@ public void close2()
 
     } /* close2 */
 
-} /* SqlHelper */
+} /* ss */
 } /* lib_ss */

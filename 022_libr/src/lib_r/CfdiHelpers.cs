@@ -1,12 +1,11 @@
 using System.IO;
 using lib_q;
-using lib_00;
 using System;
 using System.Collections.Generic;
 using System.Text;
 namespace lib_r
 {
-    public class CfdiHelpers
+    public class R
     {
         /// <summary>
         /// Carries only the message of the exception it replaces.
@@ -56,7 +55,7 @@ namespace lib_r
         {
             byte[] buf1 = file_bytes(arch);
             if (buf1 == null) return "";
-            return CommonUtil.byte_str(buf1,0,buf1.Length);
+            return Q.byte_str(buf1,0,buf1.Length);
         }
         public static string lee_arch_ut8(string arch)
         {
@@ -197,23 +196,23 @@ namespace lib_r
         }
         #endregion
 
-        #region WriteLogFile, FormatSqlDate, FormatSqlDateTime, nom_hora, DateDiffYearsMonthsDays, comprime2, conv_hex, ParseCompactDate
+        #region log3, FormatSqlDate, FormatSqlDateTime, nom_hora, DateDiffYearsMonthsDays, comprime2, conv_hex, ParseCompactDate
         /// <summary>
         /// The file is disco/cfdi/&lt;date&gt;/log/&lt;tipo&gt;_&lt;date&gt;.txt. Every error goes
         /// to the console only, so logging never throws to the caller.
         /// </summary>
-        public static void WriteLogFile(string tipo, string buf)
+        public static void log3(string tipo, string buf)
         {
             try
             {
-                String today = CommonUtil.editf("aaaa-mm-dd");
-                string dir = lib_00.AppConfig.disco + "/cfdi/" + today;
+                String today = Q.editf("aaaa-mm-dd");
+                string dir = Lib.Data.ConnectionStrings.disco + "/cfdi/" + today;
                 if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
                 dir = dir + "/log";
                 if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
                 dir = dir + "/" + tipo + "_" + today + ".txt";
 
-                string buf2 = CommonUtil.editf("hh:mm:ss") + "  " + buf + "\n";
+                string buf2 = Q.editf("hh:mm:ss") + "  " + buf + "\n";
                 byte[] buf1 = Encoding.UTF8.GetBytes(buf2);
                 // Opened for append with shared write so that several writers can log to the same
                 // file.
@@ -432,12 +431,12 @@ namespace lib_r
             if (a1.Length < 2) return bien;
             if (a1[0][1] == '/') a1[0] = "0" + a1[0];
             if (a1[1][1] == ':') a1[1] = "0" + a1[1];
-            int i1 = CommonUtil.char_to_num(a1[0].Substring(i, 4));
-            int i2 = CommonUtil.char_to_num(a1[0].Substring(la, 2));
-            int i3 = CommonUtil.char_to_num(a1[0].Substring(mes, 2));
-            int j1 = CommonUtil.char_to_num(a1[1].Substring(j, 2));
-            int j2 = CommonUtil.char_to_num(a1[1].Substring(ju, 2));
-            int j3 = CommonUtil.char_to_num(a1[1].Substring(seg, 2));
+            int i1 = Q.char_to_num(a1[0].Substring(i, 4));
+            int i2 = Q.char_to_num(a1[0].Substring(la, 2));
+            int i3 = Q.char_to_num(a1[0].Substring(mes, 2));
+            int j1 = Q.char_to_num(a1[1].Substring(j, 2));
+            int j2 = Q.char_to_num(a1[1].Substring(ju, 2));
+            int j3 = Q.char_to_num(a1[1].Substring(seg, 2));
             if (i1 < 1900 || i2 < 1 || i2 > 12 || i3 < 1 || i3 > 31 ||
                 j1 < 0 || j1 > 24 || j2 < 0 || j2 > 60 || j3 < 0 || j3 > 60) return bien;
             DateTime dt1 = new DateTime(i1, i2, i3, j1, j2, j3);
@@ -460,7 +459,7 @@ namespace lib_r
 
         public static String fecha_xml(DateTime f1)
         {
-            String t1 = CommonUtil.editf(f1, "aaaa-mm-dd hh:mm:ss");
+            String t1 = Q.editf(f1, "aaaa-mm-dd hh:mm:ss");
             // The separator at offset 10 is replaced by 'T' to give the XML date-time form.
             t1 = t1.Substring(0, 10) + "T" + t1.Substring(11);
             return t1;
@@ -565,7 +564,7 @@ namespace lib_r
         /// </summary>
         public static bool valida_redondeo(decimal valor_calc, decimal valor_capt,int num_decimales)
         {
-            decimal valor_calc2 = CommonUtil.trunc(valor_calc, num_decimales);
+            decimal valor_calc2 = Q.trunc(valor_calc, num_decimales);
             decimal dec1 = CalcDec(num_decimales);
             decimal d2 = valor_calc2 + dec1;
             if (valor_capt < valor_calc2 || valor_capt > d2) return false;
@@ -601,7 +600,7 @@ namespace lib_r
             cantR = CalcDec(dec_cant);
             valorR = CalcDec(dec_vu);
             limInf = (cant - cantR / 2) * (valUnit - valorR / 2);
-            limInf = CommonUtil.trunc(limInf, dec_moneda);
+            limInf = Q.trunc(limInf, dec_moneda);
             limSup = (cant + cantR / 2 - dec1) * (valUnit + valorR / 2 - dec1);
             limSup = redondea_up(limSup, dec_moneda); 
             if (importe < limInf) return false;
@@ -619,15 +618,15 @@ namespace lib_r
             limInf = 0;
             limSup = 0;
             decimal imp1, t1, dec1, dec2;
-            dec1 = CalcDec(CountDecimals(importe));
+            dec1 = CalcDec(R.dec1(importe));
             // The half unit of tipoCambio's decimals is applied to both rates, including
             // tipoDeCambioUSD.
-            dec2 = CalcDec(CountDecimals(tipoCambio));
+            dec2 = CalcDec(R.dec1(tipoCambio));
             t1 = (decimal)1 / 1000000000000;
             imp1 = (importe - dec1 / 2);
             limInf = imp1 * (tipoCambio - dec2 / 2);
             limInf /= (tipoDeCambioUSD + dec2 / 2 - t1);
-            limInf = CommonUtil.trunc(limInf, 2); //Siempre queda a la vendedora
+            limInf = Q.trunc(limInf, 2); //Siempre queda a la vendedora
             imp1 = (importe + dec1 / 2-t1);
             limSup = imp1 * (tipoCambio + dec2 / 2 - t1);
             limSup /= (tipoDeCambioUSD - dec2 / 2);
@@ -636,15 +635,15 @@ namespace lib_r
         #endregion
 
         #region LogToDbSimple
-        public static string LogToDbSimple(lib_ss.SqlSession e2, string prog, string rfc, string desc)
+        public static string LogToDbSimple(lib_ss.ss e2, string prog, string rfc, string desc)
         {
             string srv, sql;
-            desc = CommonUtil.sql_encode(desc);
+            desc = Q.sql_encode(desc);
             // desc is cut after sql_encode, so the limit applies to the encoded text.
             if (desc.Length > 4000) desc = desc.Substring(0, 3999);
             sql = "insert into efact_log.log3(lg_hora,lg_prog,lg_rfc,lg_desc) values (" 
-                   + CommonUtil.sql(CommonUtil.editf(DateTime.Now, "aaaa-mm-dd hh:mm:ss")) + "," + CommonUtil.sql(prog) + "," 
-                   + CommonUtil.sql(rfc) + "," + CommonUtil.sql(desc) + ")";
+                   + Q.sql(Q.editf(DateTime.Now, "aaaa-mm-dd hh:mm:ss")) + "," + Q.sql(prog) + "," 
+                   + Q.sql(rfc) + "," + Q.sql(desc) + ")";
             // Returns the error text to the caller and writes nothing else. LogToDbAt instead
             // falls back to the log file.
             if (e2.sql_exec(sql) < 0)
@@ -657,24 +656,24 @@ namespace lib_r
         #endregion
 
         #region LogToDb, LogToDbAt
-        public static void LogToDb(lib_ss.SqlSession e2, string svr, string prog, string rfc, string desc)
+        public static void LogToDb(lib_ss.ss e2, string svr, string prog, string rfc, string desc)
         {
             LogToDbAt(e2, DateTime.Now, svr, prog, rfc, desc);
         }
-        public static void LogToDbAt(lib_ss.SqlSession e2, DateTime hr, string svr, string prog, string rfc, string desc)
+        public static void LogToDbAt(lib_ss.ss e2, DateTime hr, string svr, string prog, string rfc, string desc)
         {
             string sql;
-            desc = CommonUtil.sql_encode(desc);
+            desc = Q.sql_encode(desc);
             if (desc.Length > 4000) desc = desc.Substring(0, 3999);
             sql = "insert into efact_log.log4(lg_hora,lg_server,lg_prog,lg_rfc,lg_desc) values ("
-                   + CommonUtil.sql(CommonUtil.editf(hr, "aaaa-mm-dd hh:mm:ss")) + "," + CommonUtil.sql(svr) + "," + CommonUtil.sql(prog) + ","
-                   + CommonUtil.sql(rfc) + "," + CommonUtil.sql(desc) + ")";
+                   + Q.sql(Q.editf(hr, "aaaa-mm-dd hh:mm:ss")) + "," + Q.sql(svr) + "," + Q.sql(prog) + ","
+                   + Q.sql(rfc) + "," + Q.sql(desc) + ")";
             // When the insert fails the entry goes to the file log named after server and program.
             if (e2.sql_exec2(sql) < 0)
             {
                 string arch = svr + "_" + prog;
 
-                WriteLogFile(arch, "ERRins logdb4 " + e2.err_txt + "\n" + desc + "\n");
+                log3(arch, "ERRins logdb4 " + e2.err_txt + "\n" + desc + "\n");
             }
         }
         #endregion
@@ -695,14 +694,14 @@ namespace lib_r
             string[] a1 = emailf.Split(';');
             return a1;
         }
-        public static string email2(lib_ss.SqlSession e2,string[] quien,
+        public static string email2(lib_ss.ss e2,string[] quien,
                 string subject,string body,byte[] buf1,string arch1,
                 byte[] buf2, string arch2)
         {
             string sErr="";
             return email2(e2, quien, "soporte@empresa.example", subject, body, buf1, arch1, buf2, arch2, out sErr);
         }
-        public static string email2(lib_ss.SqlSession e2, string[] quien, string from1,
+        public static string email2(lib_ss.ss e2, string[] quien, string from1,
                string subject, string body, byte[] buf1, string arch1, byte[] buf2, string arch2)
         {
             string sErr = "";
@@ -714,7 +713,7 @@ namespace lib_r
         /// Queues the message in efact_log.emails and its attachments in emails_file. It returns ""
         /// on success, even if an attachment failed, and sets id to the new row id.
         /// </summary>
-        public static string email2(lib_ss.SqlSession e2, string[] quien, string from1,
+        public static string email2(lib_ss.ss e2, string[] quien, string from1,
                string subject, string body, byte[] buf1, string arch1, byte[] buf2, string arch2,
                out string id)
         {
@@ -740,8 +739,8 @@ namespace lib_r
             while (true)
             {
                 s = "insert into efact_log.emails (em_to,em_from,em_subject,em_body) values ("
-                       + CommonUtil.sql(sTo) + "," + CommonUtil.sql(from1) + "," + CommonUtil.sql(CommonUtil.sql_encode(subject))
-                       + "," + CommonUtil.sql(CommonUtil.sql_encode(body)) + ")";
+                       + Q.sql(sTo) + "," + Q.sql(from1) + "," + Q.sql(Q.sql_encode(subject))
+                       + "," + Q.sql(Q.sql_encode(body)) + ")";
                 if (e2.sql_exec(s) >= 0)
                 {
                     grabado = true;
@@ -763,7 +762,7 @@ namespace lib_r
             // checks that the id really belongs to the row just written.
             id = e2.last_id();
             int i;
-            s = " from efact_log.emails where em_id=" + CommonUtil.sql(id);
+            s = " from efact_log.emails where em_id=" + Q.sql(id);
             xx = e2.sql_chr("select em_to" + s);
             if (xx != sTo) return "ERROR 101 grabar email id distinto";
             xx = e2.sql_chr("select em_from" + s);
@@ -783,13 +782,13 @@ namespace lib_r
                     i++;
                     s = "insert into efact_log.emails_file ( ef_id,ef_line,ef_nom_arch,ef_text" +
                         ") values ("
-                        + CommonUtil.sql(id) + "," + CommonUtil.sql(i) + "," + CommonUtil.sql(arch1)
-                   + "," + CommonUtil.sql(CommonUtil.sql_encode(bf1)) + ")";
+                        + Q.sql(id) + "," + Q.sql(i) + "," + Q.sql(arch1)
+                   + "," + Q.sql(Q.sql_encode(bf1)) + ")";
                     if (e2.sql_exec(s) < 0)
                     {
                         LogToDb(e2, "", "email2", "", "Error INS email_file: " + arch1+
                                     "    ERROR= "+e2.err_txt);
-                        WriteLogFile("lib_r", "ERR email2 ins arch1 " + e2.err_txt);
+                        log3("lib_r", "ERR email2 ins arch1 " + e2.err_txt);
                     }
                 }
                 if (arch2 != "")
@@ -798,20 +797,20 @@ namespace lib_r
                     i++;
                     s = "insert into efact_log.emails_file ( ef_id,ef_line,ef_nom_arch,ef_text" +
                         ") values ("
-                        + CommonUtil.sql(id) + "," + CommonUtil.sql(i) + "," + CommonUtil.sql(arch2)
-                   + "," + CommonUtil.sql(CommonUtil.sql_encode(bf2)) + ")";
+                        + Q.sql(id) + "," + Q.sql(i) + "," + Q.sql(arch2)
+                   + "," + Q.sql(Q.sql_encode(bf2)) + ")";
                     if (e2.sql_exec(s) < 0)
                     {
                         LogToDb(e2, "", "email2", "", "Error INS email_file: " + arch2 +
                                     "    ERROR=" + e2.err_txt);
-                        WriteLogFile("lib_r", "ERR email2 ins arch2 " + e2.err_txt);
+                        log3("lib_r", "ERR email2 ins arch2 " + e2.err_txt);
                     }
                 }
             }
             catch (Exception exp)
             {
                 LogToDb(e2,"", "email2", "", "Error email=" + exp.Message);
-                WriteLogFile("lib_r", "ERR email2 " + exp.Message);
+                log3("lib_r", "ERR email2 " + exp.Message);
             }
             return "";
         }
@@ -1133,14 +1132,14 @@ namespace lib_r
             }
             if (tipo != 'X')
             {
-                for (int i = 0; i < s.Length; i++)
+                for (int i = 0; i < buf1.Length; i++)
                 {
-                    switch (s[i])
+                    switch (buf1[i])
                     {
-                        case '\t': buf1.Append(' '); break;
-                        case '\n': buf1.Append(' '); break;
-                        case '\r': buf1.Append(' '); break;
-                        case '|': buf1.Append('!'); break;
+                        case '\t': buf1[i] = ' '; break;
+                        case '\n': buf1[i] = ' '; break;
+                        case '\r': buf1[i] = ' '; break;
+                        case '|': buf1[i] = '!'; break;
                         case (char)11: break;
                         case (char)12: break;
                     }
@@ -1193,10 +1192,10 @@ namespace lib_r
             {
                 switch (s[i])
                 {
-                    case '\t': buf1.Append(' '); break;
-                    case '\n': buf1.Append(' '); break;
-                    case '\r': buf1.Append(' '); break;
-                    case '|': buf1.Append('!'); break;
+                    case '\t': buf1[i] = ' '; break;
+                    case '\n': buf1[i] = ' '; break;
+                    case '\r': buf1[i] = ' '; break;
+                    case '|': buf1[i] = '!'; break;
                     case (char)11: break;
                     case (char)12: break;
                 }
@@ -1209,7 +1208,7 @@ namespace lib_r
         /// Quita espacios al inicio y al final, codifica para XML
         ///     y quita dobles espacios en medio
         /// </summary>
-        public static string TrimAndEncodeXml(string in1)
+        public static string b(string in1)
         {
             in1 = in1.Trim();
             in1 = xml_encode(in1, 'X');
@@ -1222,7 +1221,7 @@ namespace lib_r
         /// </summary>
         public static string t_importe(decimal val)
         {
-            string s = CommonUtil.editn(val, "z(12).9(6)").Trim();
+            string s = Q.editn(val, "z(12).9(6)").Trim();
             int i = s.IndexOf(".");
             if (s.Substring(i) == ".000000") s = s.Substring(0,i);
             return s;
@@ -1233,14 +1232,14 @@ namespace lib_r
         /// </summary>
         public static string t_valor(decimal val)
         {
-            string s = CommonUtil.editn(val, "z(12).9(2)").Trim();
+            string s = Q.editn(val, "z(12).9(2)").Trim();
             int i = s.IndexOf(".");
             if (s.Substring(i) == ".00") s = s.Substring(0, i);
             return s;
         }
         #endregion
 
-        #region GetXmlNodeValue, GetXmlAttributeValue, CountDecimals
+        #region GetXmlNodeValue, xml4, dec1
         /// <summary>
         /// nodo1 must select an attribute or text node. An element's Value is null, and any
         /// failure, including that one, is rethrown as XMLExcep. Returns "" when nothing is
@@ -1264,7 +1263,7 @@ namespace lib_r
             }
         }
 
-        public static string GetXmlAttributeValue(string nodo1, System.Xml.XmlNode concepto)
+        public static string xml4(string nodo1, System.Xml.XmlNode concepto)
         {
             string val;
             try
@@ -1284,14 +1283,14 @@ namespace lib_r
         /// <summary>
         /// Calcula decimales en un valor decimal
         /// </summary>
-        public static int CountDecimals(decimal v)
+        public static int dec1(decimal v)
         {
             // Counts the digits after '.' in the decimal's own scale, so trailing zeros count:
             // 1.50m gives 2 and 100m gives 0. The "G" format follows the current culture. Where
             // that culture's separator is not '.', no dot is found and the result is 0.
             string s = v.ToString("G");
             StringBuilder s1 = new StringBuilder(s);
-            int i = CommonUtil.indice3(s1, '.');
+            int i = Q.indice3(s1, '.');
             if (i < 0) return (0);
             int j = s1.Length - 1 - i;
             if (j < 0) j = 0;
@@ -1332,7 +1331,7 @@ namespace lib_r
             int i0 = 3;
             if (rfc.Length == 13) i0 = 4;
             string sub1 = rfc.Substring(i0, 6);
-            if (!CommonUtil.es_num(sub1)) return false;
+            if (!Q.es_num(sub1)) return false;
 
             string reg = "[A-Z,Ñ,&amp;]{3,4}[0-9]{2}[0-1][0-9][0-3][0-9][A-Z,0-9][A-Z,0-9][0-9,A-Z]";
             if (!System.Text.RegularExpressions.Regex.IsMatch(rfc, reg))
@@ -1351,7 +1350,7 @@ namespace lib_r
             int i0 = 3;
             if (rfc.Length == 13) i0 = 4;
             string sub1 = rfc.Substring(i0, 6);
-            if (!CommonUtil.es_num(sub1)) return false;
+            if (!Q.es_num(sub1)) return false;
 
             string reg = "[A-Z,Ñ,&amp;]{3,4}[0-9]{2}[0-1][0-9][0-3][0-9][A-Z,0-9][A-Z,0-9][0-9,A-Z]";
             if (!System.Text.RegularExpressions.Regex.IsMatch(rfc, reg))
@@ -1536,8 +1535,8 @@ namespace lib_r
             // Exactly 18 digits: 17 data digits plus the check digit at the end.
             if (s1.Length != 18) return false;
             if (s1.Contains(" ")) return false;
-            if (!CommonUtil.es_num(s1)) return false;
-            int iv = CommonUtil.toi(s1.Substring(17)); //Digito a validar
+            if (!Q.es_num(s1)) return false;
+            int iv = Q.toi(s1.Substring(17)); //Digito a validar
             string s2 = s1.Substring(0, 17);
             int iv2 = CLABE_DV(s2);
             if (iv != iv2) return false;
@@ -1872,7 +1871,7 @@ namespace lib_r
             if (!valida_uuid(uuid))
                 return "@@@ UUID invalida";
             // The SAT certificate number must be exactly 20 digits.
-            if (serie_sat.Length != 20 || !CommonUtil.es_num(serie_sat))
+            if (serie_sat.Length != 20 || !Q.es_num(serie_sat))
                 return "@@@ seria sat invalida";
             try
             {
@@ -2002,7 +2001,7 @@ namespace lib_r
         /// <summary>
         /// Lee lista de contribuyentes, por RFC y Numero Certificado
         /// </summary>
-        public static string ReadLcoCertificate(lib_ss.SqlSession e2, string rfc, string num_cert,
+        public static string ReadLcoCertificate(lib_ss.ss e2, string rfc, string num_cert,
                      out string obliga, out string status, out DateTime inicia, out DateTime termina)
         {
             obliga = ""; status = ""; inicia = DateTime.Now;
@@ -2010,8 +2009,8 @@ namespace lib_r
             rfc = rfc.ToUpper();
             // rfc is upper-cased before the lookup. Codes 402 and 306 in the returned text match
             // the err_sat catalogue.
-            string sql = "select *  from efact_lco.cert_validos where rv_rfc=" + CommonUtil.sql(rfc)
-                     + " and rv_num_cert=" + CommonUtil.sql(num_cert);
+            string sql = "select *  from efact_lco.cert_validos where rv_rfc=" + Q.sql(rfc)
+                     + " and rv_num_cert=" + Q.sql(num_cert);
             string s = "";
             s = e2.reader2(sql);
             if (s != "")
@@ -2021,7 +2020,7 @@ namespace lib_r
                 // The reader is closed before the count query because both run on the same
                 // session.
                 e2.close2();
-                int i = e2.sql_num("select count(*) from efact_lco.cert_validos where rv_rfc=" + CommonUtil.sql(rfc));
+                int i = e2.sql_num("select count(*) from efact_lco.cert_validos where rv_rfc=" + Q.sql(rfc));
                 if (i <= 0)
                 {
                     return "402  RFC no esta en Lista de Contribuyentes  " + rfc;
@@ -2041,10 +2040,10 @@ namespace lib_r
         /// <summary>
         /// Si el RFC esta en Lista de Contribuyentes regresa verdadero
         /// </summary>
-        public static bool lco_validaRfc(lib_ss.SqlSession e2, string rfc)
+        public static bool lco_validaRfc(lib_ss.ss e2, string rfc)
         {
             rfc = rfc.ToUpper();
-            int i = e2.sql_num("select count(*) from efact_lco.cert_validos where rv_rfc=" + CommonUtil.sql(rfc));
+            int i = e2.sql_num("select count(*) from efact_lco.cert_validos where rv_rfc=" + Q.sql(rfc));
             if (i <= 0)
             {
                 return false;
@@ -2054,12 +2053,12 @@ namespace lib_r
         /// <summary>
         /// valida Lista del SAT
         /// </summary>
-        public static string lco_valida(lib_ss.SqlSession e2, string rfc, string num_cert, DateTime dt1)
+        public static string lco_valida(lib_ss.ss e2, string rfc, string num_cert, DateTime dt1)
         {
             string s, obliga="", status="";
             DateTime inicia, termina;
             rfc = rfc.ToUpper();
-            if (!CommonUtil.es_num(num_cert)) return "909 Numero Certficado Invalido " + num_cert;
+            if (!Q.es_num(num_cert)) return "909 Numero Certficado Invalido " + num_cert;
             s = ReadLcoCertificate(e2, rfc, num_cert, out obliga, out status, out inicia, out termina);
             if (s != "") return s;
             if (obliga != "1")
@@ -2085,25 +2084,25 @@ namespace lib_r
             }
             return "";
         }
-        public static string lco_get_cert(lib_ss.SqlSession e2, string rfc)
+        public static string lco_get_cert(lib_ss.ss e2, string rfc)
         {
             rfc = rfc.ToUpper();
             // Takes one active certificate with no ordering, so which one is returned is not fixed
             // when several exist.
-            string s=e2.sql_chr("select rv_num_cert from efact_lco.cert_validos where rv_rfc="+CommonUtil.sql(rfc)
+            string s=e2.sql_chr("select rv_num_cert from efact_lco.cert_validos where rv_rfc="+Q.sql(rfc)
                 +" and rv_status='A' limit 1");
             return s;
         }
         /// <summary>
         /// Si el RFC esta en lista del SAT y su obligacion es emitir CFDI
         /// </summary>
-        public static bool lco_obligacion(lib_ss.SqlSession e2, string rfc)
+        public static bool lco_obligacion(lib_ss.ss e2, string rfc)
         {
             int i;
             rfc = rfc.ToUpper();
-            i = e2.sql_num("select count(*) from efact_lco.cert_validos where rv_rfc=" + CommonUtil.sql(rfc));
+            i = e2.sql_num("select count(*) from efact_lco.cert_validos where rv_rfc=" + Q.sql(rfc));
             if (i <= 0) return false;
-            i = e2.sql_num("select count(*) from efact_lco.cert_validos where rv_rfc=" + CommonUtil.sql(rfc)
+            i = e2.sql_num("select count(*) from efact_lco.cert_validos where rv_rfc=" + Q.sql(rfc)
                     + " and rv_obligaciones='1' and rv_status='A' ");
             if (i <= 0) return false;
             return true;
@@ -2186,7 +2185,7 @@ namespace lib_r
 
         #region servers
         #region servers_ip
-        public static List<serv3> servers_ip(lib_ss.SqlSession e2)
+        public static List<serv3> servers_ip(lib_ss.ss e2)
         {
             List<serv3> ls = new List<serv3>();
             string sql = "select * from efact0.servers order by svr_num";
@@ -2196,7 +2195,7 @@ namespace lib_r
                 // On a read error the session passed in is disposed here, and the fixed list below
                 // is returned.
                 e2.Dispose();
-                WriteLogFile("lib_r", "Error Servidores reader2 " + sql);
+                log3("lib_r", "Error Servidores reader2 " + sql);
             }
             else
             {
@@ -2227,7 +2226,7 @@ namespace lib_r
             return ls;
         }
         #endregion
-        public static void servidores(lib_ss.SqlSession e2, string tipo2, List<string> servers)
+        public static void servidores(lib_ss.ss e2, string tipo2, List<string> servers)
         {
             // tipo2 is placed raw after WHERE, so the caller supplies the whole condition. Only
             // the IP of each row is added.
@@ -2235,7 +2234,7 @@ namespace lib_r
             sql = e2.reader2(sql);
             if (sql != "")
             {
-                WriteLogFile("ser_empresa", "Error Servidores reader2 " + sql);
+                log3("ser_empresa", "Error Servidores reader2 " + sql);
                 return;
             }
             while (true)
@@ -2255,7 +2254,7 @@ namespace lib_r
         /// <summary>
         /// Queries the server table on every call and returns "" when svr is not found.
         /// </summary>
-        public static string server_ip(lib_ss.SqlSession e2, string svr)
+        public static string server_ip(lib_ss.ss e2, string svr)
         {
             foreach (serv3 x in servers_ip(e2))
             {

@@ -1,4 +1,3 @@
-using lib00;
 
 namespace lib_r
 {
