@@ -24,7 +24,7 @@ public static partial class Cfdi32Xslt {
         // SyncToNavigator with a null first argument gives a separate navigator positioned at
         // current. Moving that copy onto an attribute leaves current on the element, which the
         // later attribute lookups and the child loop rely on.
-        attribute1 = XmlQueryRuntime.SyncToNavigator(attribute1, current);
+        attribute1 = SyncToNavigator(attribute1, current);
         // The local name and namespace are atomized names taken from the runtime's name table. If
         // the attribute is absent, the sequence stays empty and is still passed on. Handling a
         // missing attribute is left to b or c.
@@ -42,7 +42,7 @@ public static partial class Cfdi32Xslt {
         sequence2 = XmlQueryNodeSequence.CreateOrReuse(sequence2);
         XmlQueryNodeSequence tail2 = sequence2;
         XPathNavigator attribute2 = default;
-        attribute2 = XmlQueryRuntime.SyncToNavigator(attribute2, current);
+        attribute2 = SyncToNavigator(attribute2, current);
         if (attribute2.MoveToAttribute(runtime.GetAtomizedName(92), runtime.GetAtomizedName(1))) {
             tail2.AddClone(attribute2);
             tail2 = sequence2;
@@ -53,7 +53,7 @@ public static partial class Cfdi32Xslt {
         sequence3 = XmlQueryNodeSequence.CreateOrReuse(sequence3);
         XmlQueryNodeSequence tail3 = sequence3;
         XPathNavigator attribute3 = default;
-        attribute3 = XmlQueryRuntime.SyncToNavigator(attribute3, current);
+        attribute3 = SyncToNavigator(attribute3, current);
         if (attribute3.MoveToAttribute(runtime.GetAtomizedName(100), runtime.GetAtomizedName(1))) {
             tail3.AddClone(attribute3);
             tail3 = sequence3;
@@ -64,7 +64,7 @@ public static partial class Cfdi32Xslt {
         sequence4 = XmlQueryNodeSequence.CreateOrReuse(sequence4);
         XmlQueryNodeSequence tail4 = sequence4;
         XPathNavigator attribute4 = default;
-        attribute4 = XmlQueryRuntime.SyncToNavigator(attribute4, current);
+        attribute4 = SyncToNavigator(attribute4, current);
         if (attribute4.MoveToAttribute(runtime.GetAtomizedName(147), runtime.GetAtomizedName(1))) {
             tail4.AddClone(attribute4);
             tail4 = sequence4;
@@ -75,7 +75,7 @@ public static partial class Cfdi32Xslt {
         sequence5 = XmlQueryNodeSequence.CreateOrReuse(sequence5);
         XmlQueryNodeSequence tail5 = sequence5;
         XPathNavigator attribute5 = default;
-        attribute5 = XmlQueryRuntime.SyncToNavigator(attribute5, current);
+        attribute5 = SyncToNavigator(attribute5, current);
         if (attribute5.MoveToAttribute(runtime.GetAtomizedName(103), runtime.GetAtomizedName(1))) {
             tail5.AddClone(attribute5);
             tail5 = sequence5;
@@ -86,7 +86,7 @@ public static partial class Cfdi32Xslt {
         sequence6 = XmlQueryNodeSequence.CreateOrReuse(sequence6);
         XmlQueryNodeSequence tail6 = sequence6;
         XPathNavigator attribute6 = default;
-        attribute6 = XmlQueryRuntime.SyncToNavigator(attribute6, current);
+        attribute6 = SyncToNavigator(attribute6, current);
         if (attribute6.MoveToAttribute(runtime.GetAtomizedName(148), runtime.GetAtomizedName(1))) {
             tail6.AddClone(attribute6);
             tail6 = sequence6;
@@ -97,7 +97,7 @@ public static partial class Cfdi32Xslt {
         sequence7 = XmlQueryNodeSequence.CreateOrReuse(sequence7);
         XmlQueryNodeSequence tail7 = sequence7;
         XPathNavigator attribute7 = default;
-        attribute7 = XmlQueryRuntime.SyncToNavigator(attribute7, current);
+        attribute7 = SyncToNavigator(attribute7, current);
         if (attribute7.MoveToAttribute(runtime.GetAtomizedName(104), runtime.GetAtomizedName(1))) {
             tail7.AddClone(attribute7);
             tail7 = sequence7;
@@ -108,7 +108,7 @@ public static partial class Cfdi32Xslt {
         sequence8 = XmlQueryNodeSequence.CreateOrReuse(sequence8);
         XmlQueryNodeSequence tail8 = sequence8;
         XPathNavigator attribute8 = default;
-        attribute8 = XmlQueryRuntime.SyncToNavigator(attribute8, current);
+        attribute8 = SyncToNavigator(attribute8, current);
         if (attribute8.MoveToAttribute(runtime.GetAtomizedName(91), runtime.GetAtomizedName(1))) {
             tail8.AddClone(attribute8);
             tail8 = sequence8;
@@ -119,7 +119,7 @@ public static partial class Cfdi32Xslt {
         sequence9 = XmlQueryNodeSequence.CreateOrReuse(sequence9);
         XmlQueryNodeSequence tail9 = sequence9;
         XPathNavigator attribute9 = default;
-        attribute9 = XmlQueryRuntime.SyncToNavigator(attribute9, current);
+        attribute9 = SyncToNavigator(attribute9, current);
         if (attribute9.MoveToAttribute(runtime.GetAtomizedName(89), runtime.GetAtomizedName(1))) {
             tail9.AddClone(attribute9);
             tail9 = sequence9;
@@ -130,7 +130,7 @@ public static partial class Cfdi32Xslt {
         sequence10 = XmlQueryNodeSequence.CreateOrReuse(sequence10);
         XmlQueryNodeSequence tail10 = sequence10;
         XPathNavigator attribute10 = default;
-        attribute10 = XmlQueryRuntime.SyncToNavigator(attribute10, current);
+        attribute10 = SyncToNavigator(attribute10, current);
         if (attribute10.MoveToAttribute(runtime.GetAtomizedName(97), runtime.GetAtomizedName(1))) {
             tail10.AddClone(attribute10);
             tail10 = sequence10;
@@ -141,7 +141,7 @@ public static partial class Cfdi32Xslt {
         sequence11 = XmlQueryNodeSequence.CreateOrReuse(sequence11);
         XmlQueryNodeSequence tail11 = sequence11;
         XPathNavigator attribute11 = default;
-        attribute11 = XmlQueryRuntime.SyncToNavigator(attribute11, current);
+        attribute11 = SyncToNavigator(attribute11, current);
         if (attribute11.MoveToAttribute(runtime.GetAtomizedName(102), runtime.GetAtomizedName(1))) {
             tail11.AddClone(attribute11);
             tail11 = sequence11;
@@ -152,7 +152,7 @@ public static partial class Cfdi32Xslt {
         sequence12 = XmlQueryNodeSequence.CreateOrReuse(sequence12);
         XmlQueryNodeSequence tail12 = sequence12;
         XPathNavigator attribute12 = default;
-        attribute12 = XmlQueryRuntime.SyncToNavigator(attribute12, current);
+        attribute12 = SyncToNavigator(attribute12, current);
         if (attribute12.MoveToAttribute(runtime.GetAtomizedName(107), runtime.GetAtomizedName(1))) {
             tail12.AddClone(attribute12);
             tail12 = sequence12;
@@ -163,7 +163,7 @@ public static partial class Cfdi32Xslt {
         sequence13 = XmlQueryNodeSequence.CreateOrReuse(sequence13);
         XmlQueryNodeSequence tail13 = sequence13;
         XPathNavigator attribute13 = default;
-        attribute13 = XmlQueryRuntime.SyncToNavigator(attribute13, current);
+        attribute13 = SyncToNavigator(attribute13, current);
         if (attribute13.MoveToAttribute(runtime.GetAtomizedName(105), runtime.GetAtomizedName(1))) {
             tail13.AddClone(attribute13);
             tail13 = sequence13;
@@ -174,7 +174,7 @@ public static partial class Cfdi32Xslt {
         sequence14 = XmlQueryNodeSequence.CreateOrReuse(sequence14);
         XmlQueryNodeSequence tail14 = sequence14;
         XPathNavigator attribute14 = default;
-        attribute14 = XmlQueryRuntime.SyncToNavigator(attribute14, current);
+        attribute14 = SyncToNavigator(attribute14, current);
         if (attribute14.MoveToAttribute(runtime.GetAtomizedName(99), runtime.GetAtomizedName(1))) {
             tail14.AddClone(attribute14);
             tail14 = sequence14;
@@ -185,7 +185,7 @@ public static partial class Cfdi32Xslt {
         sequence15 = XmlQueryNodeSequence.CreateOrReuse(sequence15);
         XmlQueryNodeSequence tail15 = sequence15;
         XPathNavigator attribute15 = default;
-        attribute15 = XmlQueryRuntime.SyncToNavigator(attribute15, current);
+        attribute15 = SyncToNavigator(attribute15, current);
         if (attribute15.MoveToAttribute(runtime.GetAtomizedName(149), runtime.GetAtomizedName(1))) {
             tail15.AddClone(attribute15);
             tail15 = sequence15;
@@ -196,7 +196,7 @@ public static partial class Cfdi32Xslt {
         sequence16 = XmlQueryNodeSequence.CreateOrReuse(sequence16);
         XmlQueryNodeSequence tail16 = sequence16;
         XPathNavigator attribute16 = default;
-        attribute16 = XmlQueryRuntime.SyncToNavigator(attribute16, current);
+        attribute16 = SyncToNavigator(attribute16, current);
         if (attribute16.MoveToAttribute(runtime.GetAtomizedName(106), runtime.GetAtomizedName(1))) {
             tail16.AddClone(attribute16);
             tail16 = sequence16;
@@ -207,7 +207,7 @@ public static partial class Cfdi32Xslt {
         sequence17 = XmlQueryNodeSequence.CreateOrReuse(sequence17);
         XmlQueryNodeSequence tail17 = sequence17;
         XPathNavigator attribute17 = default;
-        attribute17 = XmlQueryRuntime.SyncToNavigator(attribute17, current);
+        attribute17 = SyncToNavigator(attribute17, current);
         if (attribute17.MoveToAttribute(runtime.GetAtomizedName(108), runtime.GetAtomizedName(1))) {
             tail17.AddClone(attribute17);
             tail17 = sequence17;
@@ -218,7 +218,7 @@ public static partial class Cfdi32Xslt {
         sequence18 = XmlQueryNodeSequence.CreateOrReuse(sequence18);
         XmlQueryNodeSequence tail18 = sequence18;
         XPathNavigator attribute18 = default;
-        attribute18 = XmlQueryRuntime.SyncToNavigator(attribute18, current);
+        attribute18 = SyncToNavigator(attribute18, current);
         if (attribute18.MoveToAttribute(runtime.GetAtomizedName(150), runtime.GetAtomizedName(1))) {
             tail18.AddClone(attribute18);
             tail18 = sequence18;
@@ -242,7 +242,7 @@ public static partial class Cfdi32Xslt {
         sequence1 = XmlQueryNodeSequence.CreateOrReuse(sequence1);
         XmlQueryNodeSequence tail1 = sequence1;
         XPathNavigator attribute1 = default;
-        attribute1 = XmlQueryRuntime.SyncToNavigator(attribute1, current);
+        attribute1 = SyncToNavigator(attribute1, current);
         if (attribute1.MoveToAttribute(runtime.GetAtomizedName(152), runtime.GetAtomizedName(1))) {
             tail1.AddClone(attribute1);
             tail1 = sequence1;
@@ -253,7 +253,7 @@ public static partial class Cfdi32Xslt {
         sequence2 = XmlQueryNodeSequence.CreateOrReuse(sequence2);
         XmlQueryNodeSequence tail2 = sequence2;
         XPathNavigator attribute2 = default;
-        attribute2 = XmlQueryRuntime.SyncToNavigator(attribute2, current);
+        attribute2 = SyncToNavigator(attribute2, current);
         if (attribute2.MoveToAttribute(runtime.GetAtomizedName(153), runtime.GetAtomizedName(1))) {
             tail2.AddClone(attribute2);
             tail2 = sequence2;
@@ -272,7 +272,7 @@ public static partial class Cfdi32Xslt {
         sequence1 = XmlQueryNodeSequence.CreateOrReuse(sequence1);
         XmlQueryNodeSequence tail1 = sequence1;
         XPathNavigator attribute1 = default;
-        attribute1 = XmlQueryRuntime.SyncToNavigator(attribute1, current);
+        attribute1 = SyncToNavigator(attribute1, current);
         if (attribute1.MoveToAttribute(runtime.GetAtomizedName(154), runtime.GetAtomizedName(1))) {
             tail1.AddClone(attribute1);
             tail1 = sequence1;
@@ -283,7 +283,7 @@ public static partial class Cfdi32Xslt {
         sequence2 = XmlQueryNodeSequence.CreateOrReuse(sequence2);
         XmlQueryNodeSequence tail2 = sequence2;
         XPathNavigator attribute2 = default;
-        attribute2 = XmlQueryRuntime.SyncToNavigator(attribute2, current);
+        attribute2 = SyncToNavigator(attribute2, current);
         if (attribute2.MoveToAttribute(runtime.GetAtomizedName(155), runtime.GetAtomizedName(1))) {
             tail2.AddClone(attribute2);
             tail2 = sequence2;
@@ -294,7 +294,7 @@ public static partial class Cfdi32Xslt {
         sequence3 = XmlQueryNodeSequence.CreateOrReuse(sequence3);
         XmlQueryNodeSequence tail3 = sequence3;
         XPathNavigator attribute3 = default;
-        attribute3 = XmlQueryRuntime.SyncToNavigator(attribute3, current);
+        attribute3 = SyncToNavigator(attribute3, current);
         if (attribute3.MoveToAttribute(runtime.GetAtomizedName(156), runtime.GetAtomizedName(1))) {
             tail3.AddClone(attribute3);
             tail3 = sequence3;
@@ -305,7 +305,7 @@ public static partial class Cfdi32Xslt {
         sequence4 = XmlQueryNodeSequence.CreateOrReuse(sequence4);
         XmlQueryNodeSequence tail4 = sequence4;
         XPathNavigator attribute4 = default;
-        attribute4 = XmlQueryRuntime.SyncToNavigator(attribute4, current);
+        attribute4 = SyncToNavigator(attribute4, current);
         if (attribute4.MoveToAttribute(runtime.GetAtomizedName(115), runtime.GetAtomizedName(1))) {
             tail4.AddClone(attribute4);
             tail4 = sequence4;
@@ -316,7 +316,7 @@ public static partial class Cfdi32Xslt {
         sequence5 = XmlQueryNodeSequence.CreateOrReuse(sequence5);
         XmlQueryNodeSequence tail5 = sequence5;
         XPathNavigator attribute5 = default;
-        attribute5 = XmlQueryRuntime.SyncToNavigator(attribute5, current);
+        attribute5 = SyncToNavigator(attribute5, current);
         if (attribute5.MoveToAttribute(runtime.GetAtomizedName(116), runtime.GetAtomizedName(1))) {
             tail5.AddClone(attribute5);
             tail5 = sequence5;
@@ -347,7 +347,7 @@ public static partial class Cfdi32Xslt {
         sequence1 = XmlQueryNodeSequence.CreateOrReuse(sequence1);
         XmlQueryNodeSequence tail1 = sequence1;
         XPathNavigator attribute1 = default;
-        attribute1 = XmlQueryRuntime.SyncToNavigator(attribute1, current);
+        attribute1 = SyncToNavigator(attribute1, current);
         if (attribute1.MoveToAttribute(runtime.GetAtomizedName(120), runtime.GetAtomizedName(1))) {
             tail1.AddClone(attribute1);
             tail1 = sequence1;
@@ -358,7 +358,7 @@ public static partial class Cfdi32Xslt {
         sequence2 = XmlQueryNodeSequence.CreateOrReuse(sequence2);
         XmlQueryNodeSequence tail2 = sequence2;
         XPathNavigator attribute2 = default;
-        attribute2 = XmlQueryRuntime.SyncToNavigator(attribute2, current);
+        attribute2 = SyncToNavigator(attribute2, current);
         if (attribute2.MoveToAttribute(runtime.GetAtomizedName(121), runtime.GetAtomizedName(1))) {
             tail2.AddClone(attribute2);
             tail2 = sequence2;
@@ -369,7 +369,7 @@ public static partial class Cfdi32Xslt {
         sequence3 = XmlQueryNodeSequence.CreateOrReuse(sequence3);
         XmlQueryNodeSequence tail3 = sequence3;
         XPathNavigator attribute3 = default;
-        attribute3 = XmlQueryRuntime.SyncToNavigator(attribute3, current);
+        attribute3 = SyncToNavigator(attribute3, current);
         if (attribute3.MoveToAttribute(runtime.GetAtomizedName(83), runtime.GetAtomizedName(1))) {
             tail3.AddClone(attribute3);
             tail3 = sequence3;
@@ -380,7 +380,7 @@ public static partial class Cfdi32Xslt {
         sequence4 = XmlQueryNodeSequence.CreateOrReuse(sequence4);
         XmlQueryNodeSequence tail4 = sequence4;
         XPathNavigator attribute4 = default;
-        attribute4 = XmlQueryRuntime.SyncToNavigator(attribute4, current);
+        attribute4 = SyncToNavigator(attribute4, current);
         if (attribute4.MoveToAttribute(runtime.GetAtomizedName(122), runtime.GetAtomizedName(1))) {
             tail4.AddClone(attribute4);
             tail4 = sequence4;
@@ -391,7 +391,7 @@ public static partial class Cfdi32Xslt {
         sequence5 = XmlQueryNodeSequence.CreateOrReuse(sequence5);
         XmlQueryNodeSequence tail5 = sequence5;
         XPathNavigator attribute5 = default;
-        attribute5 = XmlQueryRuntime.SyncToNavigator(attribute5, current);
+        attribute5 = SyncToNavigator(attribute5, current);
         if (attribute5.MoveToAttribute(runtime.GetAtomizedName(123), runtime.GetAtomizedName(1))) {
             tail5.AddClone(attribute5);
             tail5 = sequence5;
@@ -417,7 +417,7 @@ public static partial class Cfdi32Xslt {
         sequence1 = XmlQueryNodeSequence.CreateOrReuse(sequence1);
         XmlQueryNodeSequence tail1 = sequence1;
         XPathNavigator attribute1 = default;
-        attribute1 = XmlQueryRuntime.SyncToNavigator(attribute1, current);
+        attribute1 = SyncToNavigator(attribute1, current);
         if (attribute1.MoveToAttribute(runtime.GetAtomizedName(160), runtime.GetAtomizedName(1))) {
             tail1.AddClone(attribute1);
             tail1 = sequence1;
@@ -428,7 +428,7 @@ public static partial class Cfdi32Xslt {
         sequence2 = XmlQueryNodeSequence.CreateOrReuse(sequence2);
         XmlQueryNodeSequence tail2 = sequence2;
         XPathNavigator attribute2 = default;
-        attribute2 = XmlQueryRuntime.SyncToNavigator(attribute2, current);
+        attribute2 = SyncToNavigator(attribute2, current);
         if (attribute2.MoveToAttribute(runtime.GetAtomizedName(161), runtime.GetAtomizedName(1))) {
             tail2.AddClone(attribute2);
             tail2 = sequence2;
@@ -446,7 +446,7 @@ public static partial class Cfdi32Xslt {
         sequence1 = XmlQueryNodeSequence.CreateOrReuse(sequence1);
         XmlQueryNodeSequence tail1 = sequence1;
         XPathNavigator attribute1 = default;
-        attribute1 = XmlQueryRuntime.SyncToNavigator(attribute1, current);
+        attribute1 = SyncToNavigator(attribute1, current);
         if (attribute1.MoveToAttribute(runtime.GetAtomizedName(131), runtime.GetAtomizedName(1))) {
             tail1.AddClone(attribute1);
             tail1 = sequence1;
@@ -457,7 +457,7 @@ public static partial class Cfdi32Xslt {
         sequence2 = XmlQueryNodeSequence.CreateOrReuse(sequence2);
         XmlQueryNodeSequence tail2 = sequence2;
         XPathNavigator attribute2 = default;
-        attribute2 = XmlQueryRuntime.SyncToNavigator(attribute2, current);
+        attribute2 = SyncToNavigator(attribute2, current);
         if (attribute2.MoveToAttribute(runtime.GetAtomizedName(132), runtime.GetAtomizedName(1))) {
             tail2.AddClone(attribute2);
             tail2 = sequence2;
@@ -468,7 +468,7 @@ public static partial class Cfdi32Xslt {
         sequence3 = XmlQueryNodeSequence.CreateOrReuse(sequence3);
         XmlQueryNodeSequence tail3 = sequence3;
         XPathNavigator attribute3 = default;
-        attribute3 = XmlQueryRuntime.SyncToNavigator(attribute3, current);
+        attribute3 = SyncToNavigator(attribute3, current);
         if (attribute3.MoveToAttribute(runtime.GetAtomizedName(130), runtime.GetAtomizedName(1))) {
             tail3.AddClone(attribute3);
             tail3 = sequence3;
@@ -479,7 +479,7 @@ public static partial class Cfdi32Xslt {
         sequence4 = XmlQueryNodeSequence.CreateOrReuse(sequence4);
         XmlQueryNodeSequence tail4 = sequence4;
         XPathNavigator attribute4 = default;
-        attribute4 = XmlQueryRuntime.SyncToNavigator(attribute4, current);
+        attribute4 = SyncToNavigator(attribute4, current);
         if (attribute4.MoveToAttribute(runtime.GetAtomizedName(133), runtime.GetAtomizedName(1))) {
             tail4.AddClone(attribute4);
             tail4 = sequence4;
@@ -497,7 +497,7 @@ public static partial class Cfdi32Xslt {
         sequence1 = XmlQueryNodeSequence.CreateOrReuse(sequence1);
         XmlQueryNodeSequence tail1 = sequence1;
         XPathNavigator attribute1 = default;
-        attribute1 = XmlQueryRuntime.SyncToNavigator(attribute1, current);
+        attribute1 = SyncToNavigator(attribute1, current);
         if (attribute1.MoveToAttribute(runtime.GetAtomizedName(162), runtime.GetAtomizedName(1))) {
             tail1.AddClone(attribute1);
             tail1 = sequence1;
@@ -508,7 +508,7 @@ public static partial class Cfdi32Xslt {
         sequence2 = XmlQueryNodeSequence.CreateOrReuse(sequence2);
         XmlQueryNodeSequence tail2 = sequence2;
         XPathNavigator attribute2 = default;
-        attribute2 = XmlQueryRuntime.SyncToNavigator(attribute2, current);
+        attribute2 = SyncToNavigator(attribute2, current);
         if (attribute2.MoveToAttribute(runtime.GetAtomizedName(163), runtime.GetAtomizedName(1))) {
             tail2.AddClone(attribute2);
             tail2 = sequence2;
@@ -519,7 +519,7 @@ public static partial class Cfdi32Xslt {
         sequence3 = XmlQueryNodeSequence.CreateOrReuse(sequence3);
         XmlQueryNodeSequence tail3 = sequence3;
         XPathNavigator attribute3 = default;
-        attribute3 = XmlQueryRuntime.SyncToNavigator(attribute3, current);
+        attribute3 = SyncToNavigator(attribute3, current);
         if (attribute3.MoveToAttribute(runtime.GetAtomizedName(164), runtime.GetAtomizedName(1))) {
             tail3.AddClone(attribute3);
             tail3 = sequence3;
@@ -530,7 +530,7 @@ public static partial class Cfdi32Xslt {
         sequence4 = XmlQueryNodeSequence.CreateOrReuse(sequence4);
         XmlQueryNodeSequence tail4 = sequence4;
         XPathNavigator attribute4 = default;
-        attribute4 = XmlQueryRuntime.SyncToNavigator(attribute4, current);
+        attribute4 = SyncToNavigator(attribute4, current);
         if (attribute4.MoveToAttribute(runtime.GetAtomizedName(165), runtime.GetAtomizedName(1))) {
             tail4.AddClone(attribute4);
             tail4 = sequence4;
@@ -541,7 +541,7 @@ public static partial class Cfdi32Xslt {
         sequence5 = XmlQueryNodeSequence.CreateOrReuse(sequence5);
         XmlQueryNodeSequence tail5 = sequence5;
         XPathNavigator attribute5 = default;
-        attribute5 = XmlQueryRuntime.SyncToNavigator(attribute5, current);
+        attribute5 = SyncToNavigator(attribute5, current);
         if (attribute5.MoveToAttribute(runtime.GetAtomizedName(166), runtime.GetAtomizedName(1))) {
             tail5.AddClone(attribute5);
             tail5 = sequence5;

@@ -6,22 +6,6 @@ using System.Xml.Xsl.Runtime;
 public static partial class Cfdi32Xslt {
 
     /// <summary>
-    /// Returns a sequence holding at most one node: the named attribute of the context element, or
-    /// nothing if it is absent. Attributes are looked up under the namespace at name index 1.
-    /// </summary>
-    private static XmlQueryNodeSequence SelectAttribute(XmlQueryRuntime runtime, XPathNavigator context, int localNameIndex) {
-        // An empty sequence is passed on as is, so a missing attribute adds nothing to the output.
-        XmlQueryNodeSequence sequence = XmlQueryNodeSequence.CreateOrReuse(null);
-        XPathNavigator attribute = XmlQueryRuntime.SyncToNavigator(null, context);
-        if (attribute.MoveToAttribute(runtime.GetAtomizedName(localNameIndex), runtime.GetAtomizedName(1))) {
-            // A clone is stored because the navigator is moved, so the caller gets a copy fixed on
-            // the attribute.
-            sequence.AddClone(attribute);
-        }
-        return sequence;
-    }
-
-    /// <summary>
     /// Runs et on every child element with the given local name and namespace, in document order.
     /// </summary>
     private static void ProcessChildElements(XmlQueryRuntime runtime, XPathNavigator context, int localNameIndex, int namespaceIndex) {

@@ -3,20 +3,10 @@ using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 
 public static partial class Cfdi32Xslt {
-    private static XmlQueryNodeSequence SelectAttribute(XmlQueryRuntime runtime, XPathNavigator context, int localNameIndex) {
-        // The result holds zero or one node: an absent attribute yields an empty sequence, not
-        // null, so callers must accept empty input.
-        XmlQueryNodeSequence attributes = XmlQueryNodeSequence.CreateOrReuse(default(XmlQueryNodeSequence));
-        XPathNavigator navigator = SyncToNavigator(default(XPathNavigator), context);
-        // Attributes are matched by atomized name pair; name index 1 is the namespace for every
-        // attribute lookup, so only attributes in that one namespace are found.
-        if (navigator.MoveToAttribute(runtime.GetAtomizedName(localNameIndex), runtime.GetAtomizedName(1))) {
-            // A clone is stored because the navigator is moved onto the attribute and would
-            // otherwise not stay at that position.
-            attributes.AddClone(navigator);
-        }
-        return attributes;
-    }
+    // ApplyAttributeTemplate es c (Opcional), ApplyAlternateAttributeTemplate es b (Requerido), ApplyTemplates es et.
+    private static void ApplyAttributeTemplate(XmlQueryRuntime runtime, XmlQueryNodeSequence value) => c(runtime, value);
+    private static void ApplyAlternateAttributeTemplate(XmlQueryRuntime runtime, XmlQueryNodeSequence value) => b(runtime, value);
+    private static void ApplyTemplates(XmlQueryRuntime runtime, XPathNavigator current) => et(runtime, current);
 
     /// <summary>
     /// Only child elements matching both the local name and namespace indexes are visited, in
@@ -34,7 +24,7 @@ public static partial class Cfdi32Xslt {
     /// Attribute output order is fixed by the order of these calls; reordering them changes the
     /// generated string and therefore any signature computed over it.
     /// </summary>
-    private static void ElementTemplate1(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void df(XmlQueryRuntime runtime, XPathNavigator context) {
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 142));
         // Attributes passed to the alternate template are handled separately from the plain
         // attribute template, so moving an attribute between the two changes how its value is
@@ -42,7 +32,7 @@ public static partial class Cfdi32Xslt {
         ApplyAlternateAttributeTemplate(runtime, SelectAttribute(runtime, context, 324));
     }
 
-    private static void ElementTemplate2(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void dg(XmlQueryRuntime runtime, XPathNavigator context) {
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 324));
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 294));
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 142));
@@ -52,11 +42,11 @@ public static partial class Cfdi32Xslt {
         ApplyTemplatesToChildren(runtime, context, 325, 321);
     }
 
-    private static void ElementTemplate3(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void dh(XmlQueryRuntime runtime, XPathNavigator context) {
         ApplyTemplatesToChildren(runtime, context, 326, 321);
     }
 
-    private static void ElementTemplate4(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void di(XmlQueryRuntime runtime, XPathNavigator context) {
         ApplyAlternateAttributeTemplate(runtime, SelectAttribute(runtime, context, 209));
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 327));
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 328));
@@ -69,7 +59,7 @@ public static partial class Cfdi32Xslt {
         ApplyAlternateAttributeTemplate(runtime, SelectAttribute(runtime, context, 218));
     }
 
-    private static void ElementTemplate5(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void dj(XmlQueryRuntime runtime, XPathNavigator context) {
         ApplyAlternateAttributeTemplate(runtime, SelectAttribute(runtime, context, 297));
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 329));
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 330));
@@ -79,14 +69,14 @@ public static partial class Cfdi32Xslt {
         ApplyTemplatesToChildren(runtime, context, 334, 321);
     }
 
-    private static void ElementTemplate6(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void dk(XmlQueryRuntime runtime, XPathNavigator context) {
         ApplyAlternateAttributeTemplate(runtime, SelectAttribute(runtime, context, 258));
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 260));
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 335));
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 336));
     }
 
-    private static void ElementTemplate7(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void dl(XmlQueryRuntime runtime, XPathNavigator context) {
         ApplyAlternateAttributeTemplate(runtime, SelectAttribute(runtime, context, 86));
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 337));
         ApplyAlternateAttributeTemplate(runtime, SelectAttribute(runtime, context, 289));
@@ -109,14 +99,14 @@ public static partial class Cfdi32Xslt {
         ApplyTemplatesToChildren(runtime, context, 323, 338);
     }
 
-    private static void ElementTemplate8(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void dm(XmlQueryRuntime runtime, XPathNavigator context) {
         ApplyAttributeTemplate(runtime, SelectAttribute(runtime, context, 142));
-        // Index 325 is paired with namespace 338 here but with 321 in ElementTemplate2, so the
+        // Index 325 is paired with namespace 338 here but with 321 in dg, so the
         // same local name selects children in different namespaces.
         ApplyTemplatesToChildren(runtime, context, 325, 338);
     }
 
-    private static void ElementTemplate9(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void dn(XmlQueryRuntime runtime, XPathNavigator context) {
         ApplyAlternateAttributeTemplate(runtime, SelectAttribute(runtime, context, 324));
         ApplyAlternateAttributeTemplate(runtime, SelectAttribute(runtime, context, 340));
     }

@@ -24,7 +24,7 @@ public static partial class Cfdi32Xslt {
     /// Visits only child elements with this local name and the namespace at index 338, in document
     /// order. If none match, nothing is emitted.
     /// </summary>
-    private static void ApplyTemplatesToChildren(XmlQueryRuntime runtime, XPathNavigator input, int localNameIndex) {
+    private static void ApplyTemplatesToCce11Children(XmlQueryRuntime runtime, XPathNavigator input, int localNameIndex) {
         ElementContentIterator iterator = default(ElementContentIterator);
         iterator.Create(input, runtime.GetAtomizedName(localNameIndex), runtime.GetAtomizedName(338));
         while (iterator.MoveNext()) {
@@ -36,24 +36,24 @@ public static partial class Cfdi32Xslt {
     /// The order of calls in each template sets the order of values in the output string.
     /// Reordering, adding or removing a call changes the string that is signed.
     /// </summary>
-    private static void MatchTemplate1(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void dp(XmlQueryRuntime runtime, XPathNavigator input) {
         c(runtime, SelectAttributeNode(runtime, input, 324));
         // Children are processed after the element's own attributes, so their output follows.
-        ApplyTemplatesToChildren(runtime, input, 325);
+        ApplyTemplatesToCce11Children(runtime, input, 325);
     }
 
-    private static void MatchTemplate2(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void dq(XmlQueryRuntime runtime, XPathNavigator input) {
         c(runtime, SelectAttributeNode(runtime, input, 324));
         c(runtime, SelectAttributeNode(runtime, input, 78));
-        ApplyTemplatesToChildren(runtime, input, 325);
+        ApplyTemplatesToCce11Children(runtime, input, 325);
     }
 
-    private static void MatchTemplate3(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void dr(XmlQueryRuntime runtime, XPathNavigator input) {
         // Nothing comes from this element's own attributes; only matching children add output.
-        ApplyTemplatesToChildren(runtime, input, 326);
+        ApplyTemplatesToCce11Children(runtime, input, 326);
     }
 
-    private static void MatchTemplate4(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void ds(XmlQueryRuntime runtime, XPathNavigator input) {
         b(runtime, SelectAttributeNode(runtime, input, 209));
         c(runtime, SelectAttributeNode(runtime, input, 327));
         c(runtime, SelectAttributeNode(runtime, input, 328));
@@ -66,47 +66,47 @@ public static partial class Cfdi32Xslt {
         b(runtime, SelectAttributeNode(runtime, input, 218));
     }
 
-    private static void MatchTemplate5(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void dt(XmlQueryRuntime runtime, XPathNavigator input) {
         b(runtime, SelectAttributeNode(runtime, input, 297));
         c(runtime, SelectAttributeNode(runtime, input, 329));
         c(runtime, SelectAttributeNode(runtime, input, 330));
         c(runtime, SelectAttributeNode(runtime, input, 331));
         c(runtime, SelectAttributeNode(runtime, input, 332));
         b(runtime, SelectAttributeNode(runtime, input, 333));
-        ApplyTemplatesToChildren(runtime, input, 334);
+        ApplyTemplatesToCce11Children(runtime, input, 334);
     }
 
-    private static void MatchTemplate6(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void du(XmlQueryRuntime runtime, XPathNavigator input) {
         b(runtime, SelectAttributeNode(runtime, input, 258));
         c(runtime, SelectAttributeNode(runtime, input, 260));
         c(runtime, SelectAttributeNode(runtime, input, 335));
         c(runtime, SelectAttributeNode(runtime, input, 336));
     }
 
-    private static void MatchTemplate7(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void dw(XmlQueryRuntime runtime, XPathNavigator input) {
         // The output order is index 19 then 17, not ascending index order; keep it.
         b(runtime, SelectAttributeNode(runtime, input, 19));
         b(runtime, SelectAttributeNode(runtime, input, 17));
     }
 
-    private static void MatchTemplate8(XmlQueryRuntime runtime, XPathNavigator input) {
-        // This is the same sequence as MatchTemplate7, with index 20 placed between 19 and 17.
+    private static void dx(XmlQueryRuntime runtime, XPathNavigator input) {
+        // This is the same sequence as dw, with index 20 placed between 19 and 17.
         b(runtime, SelectAttributeNode(runtime, input, 19));
         b(runtime, SelectAttributeNode(runtime, input, 20));
         b(runtime, SelectAttributeNode(runtime, input, 17));
     }
 
-    private static void MatchTemplate9(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void dy(XmlQueryRuntime runtime, XPathNavigator input) {
         b(runtime, SelectAttributeNode(runtime, input, 249));
         b(runtime, SelectAttributeNode(runtime, input, 10));
         c(runtime, SelectAttributeNode(runtime, input, 250));
     }
 
-    private static void MatchTemplate10(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void dz(XmlQueryRuntime runtime, XPathNavigator input) {
         b(runtime, SelectAttributeNode(runtime, input, 249));
     }
 
-    private static void MatchTemplate11(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void ea(XmlQueryRuntime runtime, XPathNavigator input) {
         b(runtime, SelectAttributeNode(runtime, input, 346));
         c(runtime, SelectAttributeNode(runtime, input, 347));
         c(runtime, SelectAttributeNode(runtime, input, 348));

@@ -52,6 +52,10 @@ public static partial class Cfdi32Xslt
         output.WriteString(XsltFunctions.NormalizeSpace(nodes.Count == 0 ? "" : nodes[0].Value));
     }
 
+    // b es Requerido y c es Opcional: los nombres con que los llaman las demas piezas.
+    private static void b(XmlQueryRuntime runtime, IList<XPathNavigator> value) => WriteRequiredValue(runtime, value);
+    private static void c(XmlQueryRuntime runtime, IList<XPathNavigator> value) => WriteOptionalValue(runtime, value);
+
     private static XmlQueryNodeSequence SelectAttribute(XmlQueryRuntime runtime, XPathNavigator context, int localNameIndex)
     {
         XmlQueryNodeSequence sequence = XmlQueryNodeSequence.CreateOrReuse(null);
@@ -105,7 +109,7 @@ public static partial class Cfdi32Xslt
         }
     }
 
-    private static void ProcessTemplate1(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void e(XmlQueryRuntime runtime, XPathNavigator context)
     {
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 0));
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 2));
@@ -114,17 +118,17 @@ public static partial class Cfdi32Xslt
         ApplyTemplatesToChildren(runtime, context, 5);
     }
 
-    private static void ProcessTemplate2(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void f(XmlQueryRuntime runtime, XPathNavigator context)
     {
         ApplyTemplatesToChildren(runtime, context, 7);
     }
 
-    private static void ProcessTemplate3(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void g(XmlQueryRuntime runtime, XPathNavigator context)
     {
         ApplyTemplatesToChildren(runtime, context, 8);
     }
 
-    private static void ProcessTemplate4(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void h(XmlQueryRuntime runtime, XPathNavigator context)
     {
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 9));
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 10));
@@ -138,14 +142,14 @@ public static partial class Cfdi32Xslt
         ApplyTemplatesToChildren(runtime, context, 18);
     }
 
-    private static void ProcessTemplate5(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void i(XmlQueryRuntime runtime, XPathNavigator context)
     {
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 19));
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 20));
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 17));
     }
 
-    private static void ProcessTemplate6(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void j(XmlQueryRuntime runtime, XPathNavigator context)
     {
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 21));
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 11));
@@ -154,7 +158,7 @@ public static partial class Cfdi32Xslt
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 24));
     }
 
-    private static void ProcessTemplate7(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void k(XmlQueryRuntime runtime, XPathNavigator context)
     {
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 25));
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 24));
@@ -162,13 +166,13 @@ public static partial class Cfdi32Xslt
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 26));
     }
 
-    private static void ProcessTemplate8(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void l(XmlQueryRuntime runtime, XPathNavigator context)
     {
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 25));
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 0));
     }
 
-    private static void ProcessTemplate9(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void m(XmlQueryRuntime runtime, XPathNavigator context)
     {
         WriteRequiredValue(runtime, SelectAttribute(runtime, context, 27));
         WriteEachGrandchild(runtime, context, 28, 30, true);

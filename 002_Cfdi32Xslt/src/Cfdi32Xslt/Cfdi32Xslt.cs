@@ -1,4 +1,3 @@
-namespace Cfdi32Xslt {
     using System.Xml.Schema;
     using System.Xml.Xsl;
     using System.Xml.Xsl.Runtime;
@@ -644,4 +643,3 @@ namespace Cfdi32Xslt {
         
 #pragma warning restore 0169
     }
-}

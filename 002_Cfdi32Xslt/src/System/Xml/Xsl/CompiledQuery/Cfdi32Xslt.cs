@@ -1,7 +1,5 @@
 #pragma warning disable 1591
 
-namespace System.Xml.Xsl.CompiledQuery
-{
     using System.Xml;
     using System.Xml.Schema;
     using System.Xml.XPath;
@@ -628,6 +626,5 @@ namespace System.Xml.Xsl.CompiledQuery
             b(runtime5, seq5);
         }
     }
-}
 
 #pragma warning restore 1591
