@@ -8,7 +8,7 @@ public static partial class Cfdi33Xslt {
     /// </summary>
     private static XmlQueryNodeSequence SelectOwnAttribute(XmlQueryRuntime runtime, XPathNavigator current, int localNameIndex) {
         XmlQueryNodeSequence sequence = XmlQueryNodeSequence.CreateOrReuse(null);
-        XPathNavigator navigator = XmlQueryRuntime.SyncToNavigator(null, current);
+        XPathNavigator navigator = SyncToNavigator(null, current);
         // Every local name is paired with the name at index 1 as namespace, so all attributes read
         // here share that one namespace.
         if (navigator.MoveToAttribute(runtime.GetAtomizedName(localNameIndex), runtime.GetAtomizedName(1))) {

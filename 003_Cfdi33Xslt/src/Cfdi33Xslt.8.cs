@@ -4,24 +4,6 @@ using System.Xml.Xsl.Runtime;
 public static partial class Cfdi33Xslt {
 
     /// <summary>
-    /// Returns a sequence that is empty when the attribute is absent, so callers can pass the
-    /// result on without a null check. Lookup uses the name at localNameIndex in the namespace at
-    /// index 1.
-    /// </summary>
-    private static XmlQueryNodeSequence SelectAttribute(XmlQueryRuntime runtime, XPathNavigator context, int localNameIndex) {
-        XmlQueryNodeSequence sequence = XmlQueryNodeSequence.CreateOrReuse(null);
-        // Moves a navigator synced from context rather than context itself, so the caller's
-        // position on the element is left unchanged.
-        XPathNavigator attribute = XmlQueryRuntime.SyncToNavigator(null, context);
-        if (attribute.MoveToAttribute(runtime.GetAtomizedName(localNameIndex), runtime.GetAtomizedName(1))) {
-            // Adds a clone because the navigator was moved onto the attribute; the stored node
-            // must not follow later moves.
-            sequence.AddClone(attribute);
-        }
-        return sequence;
-    }
-
-    /// <summary>
     /// Emits values in a fixed order. The output feeds a string that is signed, so reordering,
     /// adding or dropping any call changes that string. The choice of b or c per attribute is part
     /// of that contract too.

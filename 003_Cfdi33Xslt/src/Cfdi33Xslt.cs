@@ -24,13 +24,13 @@ public static partial class Cfdi33Xslt {
         output0.WriteEndRoot();
     }
     
-    private static void Required(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator > leaf) {
+    private static void b(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator > leaf) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output1 = runtime.Output;
         output1.WriteString("|");
         NormalizeValue(runtime, leaf);
     }
     
-    private static void Optional(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator > leaf) {
+    private static void c(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator > leaf) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output2 = runtime.Output;
         if ((leaf.Count == 0)) {
         }
@@ -48,7 +48,7 @@ public static partial class Cfdi33Xslt {
         output4.WriteString(System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(((i5 >= leaf.Count) ? "" : leaf[i5].Value)));
     }
     
-    private static void EmitHeaderAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input6) {
+    private static void e(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input6) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output7 = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime8 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq10 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -60,7 +60,7 @@ public static partial class Cfdi33Xslt {
             seq9.AddClone(nav12);
             seq9 = seq10;
         }
-        Required(runtime8, seq10);
+        b(runtime8, seq10);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime13 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq15 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq15 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq15);
@@ -71,7 +71,7 @@ public static partial class Cfdi33Xslt {
             seq14.AddClone(nav17);
             seq14 = seq15;
         }
-        Required(runtime13, seq15);
+        b(runtime13, seq15);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime18 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq20 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq20 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq20);
@@ -82,7 +82,7 @@ public static partial class Cfdi33Xslt {
             seq19.AddClone(nav22);
             seq19 = seq20;
         }
-        Required(runtime18, seq20);
+        b(runtime18, seq20);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime23 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq25 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq25 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq25);
@@ -93,7 +93,7 @@ public static partial class Cfdi33Xslt {
             seq24.AddClone(nav27);
             seq24 = seq25;
         }
-        Required(runtime23, seq25);
+        b(runtime23, seq25);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime28 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq30 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq30 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq30);
@@ -104,7 +104,7 @@ public static partial class Cfdi33Xslt {
             seq29.AddClone(nav32);
             seq29 = seq30;
         }
-        Required(runtime28, seq30);
+        b(runtime28, seq30);
         System.Xml.Xsl.Runtime.ElementContentIterator iter33 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         iter33.Create(input6, runtime.GetAtomizedName(6), runtime.GetAtomizedName(7));
         while (iter33.MoveNext()) {
@@ -112,7 +112,7 @@ public static partial class Cfdi33Xslt {
         }
     }
     
-    private static void ApplyFirstChildList(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input34) {
+    private static void f(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input34) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output35 = runtime.Output;
         System.Xml.Xsl.Runtime.ElementContentIterator iter36 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         iter36.Create(input34, runtime.GetAtomizedName(8), runtime.GetAtomizedName(7));
@@ -121,7 +121,7 @@ public static partial class Cfdi33Xslt {
         }
     }
     
-    private static void ApplySecondChildList(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input37) {
+    private static void g(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input37) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output38 = runtime.Output;
         System.Xml.Xsl.Runtime.ElementContentIterator iter39 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         iter39.Create(input37, runtime.GetAtomizedName(9), runtime.GetAtomizedName(7));
@@ -130,7 +130,7 @@ public static partial class Cfdi33Xslt {
         }
     }
     
-    private static void EmitDetailAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input40) {
+    private static void h(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input40) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output41 = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime42 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq44 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -142,7 +142,7 @@ public static partial class Cfdi33Xslt {
             seq43.AddClone(nav46);
             seq43 = seq44;
         }
-        Required(runtime42, seq44);
+        b(runtime42, seq44);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime47 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq49 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq49 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq49);
@@ -153,7 +153,7 @@ public static partial class Cfdi33Xslt {
             seq48.AddClone(nav51);
             seq48 = seq49;
         }
-        Required(runtime47, seq49);
+        b(runtime47, seq49);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime52 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq54 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq54 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq54);
@@ -164,7 +164,7 @@ public static partial class Cfdi33Xslt {
             seq53.AddClone(nav56);
             seq53 = seq54;
         }
-        Required(runtime52, seq54);
+        b(runtime52, seq54);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime57 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq59 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq59 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq59);
@@ -175,7 +175,7 @@ public static partial class Cfdi33Xslt {
             seq58.AddClone(nav61);
             seq58 = seq59;
         }
-        Required(runtime57, seq59);
+        b(runtime57, seq59);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime62 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq64 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq64 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq64);
@@ -186,7 +186,7 @@ public static partial class Cfdi33Xslt {
             seq63.AddClone(nav66);
             seq63 = seq64;
         }
-        Optional(runtime62, seq64);
+        c(runtime62, seq64);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime67 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq69 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq69 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq69);
@@ -197,7 +197,7 @@ public static partial class Cfdi33Xslt {
             seq68.AddClone(nav71);
             seq68 = seq69;
         }
-        Required(runtime67, seq69);
+        b(runtime67, seq69);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime72 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq74 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq74 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq74);
@@ -208,7 +208,7 @@ public static partial class Cfdi33Xslt {
             seq73.AddClone(nav76);
             seq73 = seq74;
         }
-        Required(runtime72, seq74);
+        b(runtime72, seq74);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime77 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq79 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq79 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq79);
@@ -219,7 +219,7 @@ public static partial class Cfdi33Xslt {
             seq78.AddClone(nav81);
             seq78 = seq79;
         }
-        Optional(runtime77, seq79);
+        c(runtime77, seq79);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime82 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq84 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq84 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq84);
@@ -230,7 +230,7 @@ public static partial class Cfdi33Xslt {
             seq83.AddClone(nav86);
             seq83 = seq84;
         }
-        Required(runtime82, seq84);
+        b(runtime82, seq84);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime87 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq89 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq89 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq89);
@@ -241,7 +241,7 @@ public static partial class Cfdi33Xslt {
             seq88.AddClone(nav91);
             seq88 = seq89;
         }
-        Required(runtime87, seq89);
+        b(runtime87, seq89);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime92 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq94 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq94 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq94);
@@ -252,7 +252,7 @@ public static partial class Cfdi33Xslt {
             seq93.AddClone(nav96);
             seq93 = seq94;
         }
-        Required(runtime92, seq94);
+        b(runtime92, seq94);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime97 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq99 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq99 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq99);
@@ -263,7 +263,7 @@ public static partial class Cfdi33Xslt {
             seq98.AddClone(nav101);
             seq98 = seq99;
         }
-        Required(runtime97, seq99);
+        b(runtime97, seq99);
         System.Xml.Xsl.Runtime.ElementContentIterator iter102 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         iter102.Create(input40, runtime.GetAtomizedName(22), runtime.GetAtomizedName(7));
         while (iter102.MoveNext()) {
@@ -271,7 +271,7 @@ public static partial class Cfdi33Xslt {
         }
     }
     
-    private static void EmitThreeAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input103) {
+    private static void i(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input103) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output104 = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime105 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq107 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -283,7 +283,7 @@ public static partial class Cfdi33Xslt {
             seq106.AddClone(nav109);
             seq106 = seq107;
         }
-        Required(runtime105, seq107);
+        b(runtime105, seq107);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime110 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq112 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq112 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq112);
@@ -294,7 +294,7 @@ public static partial class Cfdi33Xslt {
             seq111.AddClone(nav114);
             seq111 = seq112;
         }
-        Required(runtime110, seq112);
+        b(runtime110, seq112);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime115 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq117 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq117 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq117);
@@ -305,10 +305,10 @@ public static partial class Cfdi33Xslt {
             seq116.AddClone(nav119);
             seq116 = seq117;
         }
-        Required(runtime115, seq117);
+        b(runtime115, seq117);
     }
     
-    private static void EmitFourAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input120) {
+    private static void j(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input120) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output121 = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime122 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq124 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -320,7 +320,7 @@ public static partial class Cfdi33Xslt {
             seq123.AddClone(nav126);
             seq123 = seq124;
         }
-        Required(runtime122, seq124);
+        b(runtime122, seq124);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime127 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq129 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq129 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq129);
@@ -331,7 +331,7 @@ public static partial class Cfdi33Xslt {
             seq128.AddClone(nav131);
             seq128 = seq129;
         }
-        Required(runtime127, seq129);
+        b(runtime127, seq129);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime132 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq134 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq134 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq134);
@@ -342,7 +342,7 @@ public static partial class Cfdi33Xslt {
             seq133.AddClone(nav136);
             seq133 = seq134;
         }
-        Required(runtime132, seq134);
+        b(runtime132, seq134);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime137 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq139 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq139 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq139);
@@ -353,10 +353,10 @@ public static partial class Cfdi33Xslt {
             seq138.AddClone(nav141);
             seq138 = seq139;
         }
-        Required(runtime137, seq139);
+        b(runtime137, seq139);
     }
     
-    private static void EmitTwoAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input142) {
+    private static void k(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input142) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output143 = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime144 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq146 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -368,7 +368,7 @@ public static partial class Cfdi33Xslt {
             seq145.AddClone(nav148);
             seq145 = seq146;
         }
-        Required(runtime144, seq146);
+        b(runtime144, seq146);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime149 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq151 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq151 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq151);
@@ -379,10 +379,10 @@ public static partial class Cfdi33Xslt {
             seq150.AddClone(nav153);
             seq150 = seq151;
         }
-        Required(runtime149, seq151);
+        b(runtime149, seq151);
     }
     
-    private static void EmitAttributesAndLists(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input154) {
+    private static void l(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input154) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output155 = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime156 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq158 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -394,7 +394,7 @@ public static partial class Cfdi33Xslt {
             seq157.AddClone(nav160);
             seq157 = seq158;
         }
-        Required(runtime156, seq158);
+        b(runtime156, seq158);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime161 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq163 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq163 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq163);
@@ -405,7 +405,7 @@ public static partial class Cfdi33Xslt {
             seq162.AddClone(nav165);
             seq162 = seq163;
         }
-        Required(runtime161, seq163);
+        b(runtime161, seq163);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime166 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq168 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq168 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq168);
@@ -416,7 +416,7 @@ public static partial class Cfdi33Xslt {
             seq167.AddClone(nav170);
             seq167 = seq168;
         }
-        Required(runtime166, seq168);
+        b(runtime166, seq168);
         System.Xml.Xsl.Runtime.ElementContentIterator iter171 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         iter171.Create(input154, runtime.GetAtomizedName(32), runtime.GetAtomizedName(33));
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime175 = runtime;
@@ -437,7 +437,7 @@ public static partial class Cfdi33Xslt {
                 seq176.AddClone(nav179);
                 seq176 = seq177;
             }
-            Required(runtime175, seq177);
+            b(runtime175, seq177);
             runtime180 = runtime;
             seq182 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq182);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq181 = seq182;
@@ -446,7 +446,7 @@ public static partial class Cfdi33Xslt {
                 seq181.AddClone(nav184);
                 seq181 = seq182;
             }
-            Required(runtime180, seq182);
+            b(runtime180, seq182);
             runtime185 = runtime;
             seq187 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq187);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq186 = seq187;
@@ -455,7 +455,7 @@ public static partial class Cfdi33Xslt {
                 seq186.AddClone(nav189);
                 seq186 = seq187;
             }
-            Required(runtime185, seq187);
+            b(runtime185, seq187);
         }
         System.Xml.Xsl.Runtime.ElementContentIterator iter190 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         iter190.Create(input154, runtime.GetAtomizedName(36), runtime.GetAtomizedName(33));
@@ -477,7 +477,7 @@ public static partial class Cfdi33Xslt {
                 seq195.AddClone(nav198);
                 seq195 = seq196;
             }
-            Required(runtime194, seq196);
+            b(runtime194, seq196);
             runtime199 = runtime;
             seq201 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq201);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq200 = seq201;
@@ -486,7 +486,7 @@ public static partial class Cfdi33Xslt {
                 seq200.AddClone(nav203);
                 seq200 = seq201;
             }
-            Required(runtime199, seq201);
+            b(runtime199, seq201);
             runtime204 = runtime;
             seq206 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq206);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq205 = seq206;
@@ -495,11 +495,11 @@ public static partial class Cfdi33Xslt {
                 seq205.AddClone(nav208);
                 seq205 = seq206;
             }
-            Required(runtime204, seq206);
+            b(runtime204, seq206);
         }
     }
     
-    private static void EmitAttributeAndChildren(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input209) {
+    private static void m(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input209) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output210 = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime211 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq213 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -511,7 +511,7 @@ public static partial class Cfdi33Xslt {
             seq212.AddClone(nav215);
             seq212 = seq213;
         }
-        Required(runtime211, seq213);
+        b(runtime211, seq213);
         System.Xml.Xsl.Runtime.ElementContentIterator iter216 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         iter216.Create(input209, runtime.GetAtomizedName(39), runtime.GetAtomizedName(40));
         while (iter216.MoveNext()) {
@@ -519,7 +519,7 @@ public static partial class Cfdi33Xslt {
         }
     }
     
-    private static void EmitOptionalAttributes(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input217) {
+    private static void n(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input217) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output218 = runtime.Output;
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime219 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq221 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -531,7 +531,7 @@ public static partial class Cfdi33Xslt {
             seq220.AddClone(nav223);
             seq220 = seq221;
         }
-        Optional(runtime219, seq221);
+        c(runtime219, seq221);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime224 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq226 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq226 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq226);
@@ -542,7 +542,7 @@ public static partial class Cfdi33Xslt {
             seq225.AddClone(nav228);
             seq225 = seq226;
         }
-        Optional(runtime224, seq226);
+        c(runtime224, seq226);
         System.Xml.Xsl.Runtime.XmlQueryRuntime runtime229 = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq231 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
         seq231 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(seq231);
@@ -553,6 +553,6 @@ public static partial class Cfdi33Xslt {
             seq230.AddClone(nav233);
             seq230 = seq231;
         }
-        Required(runtime229, seq231);
+        b(runtime229, seq231);
     }
 }

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace Cfdi33Xslt {
     using System.Xml.Xsl;
     using System.Xml.Xsl.Runtime;
     using System.Xml.XPath;
@@ -418,6 +417,5 @@ namespace Cfdi33Xslt {
             c(ss0, sq41);
         }
     }
-}
 
 #pragma warning restore 1591

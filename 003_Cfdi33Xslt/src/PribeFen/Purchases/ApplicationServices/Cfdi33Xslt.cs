@@ -1,5 +1,3 @@
-namespace PribeFen.Purchases.ApplicationServices
-{
 	using System.Xml.Schema;
 	using System.Xml.XPath;
 	using System.Xml.Xsl;
@@ -597,4 +595,3 @@ namespace PribeFen.Purchases.ApplicationServices
 			}
 		}
 	}
-}
