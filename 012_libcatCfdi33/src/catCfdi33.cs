@@ -3,7 +3,7 @@ using System.Data.Odbc;
 using System.Linq;
 using lib_q;
 using lib_r;
-using lib_00;
+using Z = Lib.Data.ConnectionStrings;
 using lib_ss;
 using System.IO;
 
@@ -38,21 +38,21 @@ namespace lib_catCfdi33
             // localhost connection string.
             if (es_timbrado == true)
             {
-                if (s.ini(Z.db("localhost", "efact_log")) < 0)
+                if (s.ini(Z.BuildConnectionString("localhost", "efact_log")) < 0)
                 {
                     db = s.err_txt;
                     s.Dispose();
-                    R.log3("valRFC", rfc + " timbrado  " + Z.db("localhost", "efact_log") +"  " + db);
+                    R.log3("valRFC", rfc + " timbrado  " + Z.BuildConnectionString("localhost", "efact_log") +"  " + db);
                     return "@@@";
                 }
             }
             else
             {
-                if (s.ini(Z.db("efact_log")) < 0)
+                if (s.ini(Z.BuildLocalConnectionString("efact_log")) < 0)
                 {
                     db = s.err_txt;
                     s.Dispose();
-                    R.log3("valRFC", rfc +" NO timbrado  " + Z.db("localhost", "efact_log")+"  " + db);
+                    R.log3("valRFC", rfc +" NO timbrado  " + Z.BuildConnectionString("localhost", "efact_log")+"  " + db);
                     return "@@@";
                 }
             }
@@ -245,7 +245,7 @@ namespace lib_catCfdi33
         public static decimal get_tc(string monedaIn, DateTime fecha)
         {
             ss s = new ss();
-            if (s.ini(Z.db("catdom")) < 0)
+            if (s.ini(Z.BuildLocalConnectionString("catdom")) < 0)
             {
                 R.log3("lib_catCfdi", "get_tc  ERR BaseDatos " + s.err_txt);
                 s.Dispose();
@@ -254,7 +254,7 @@ namespace lib_catCfdi33
             decimal tc = 19;
             tc = s.sql_decimal("select tc_valor from catdom.tiposcambio where tc_moneda1="
                 + Q.sql(monedaIn) +
-                " and tc_moneda2='MXN'  and  tc_fecha<= " + Q.sql(fecha) + " order by tc_fecha desc limit 1");
+                " and tc_moneda2='MXN'  and  tc_fecha<= " + Q.sql(Q.editf(fecha, "aaaa-mm-dd")) + " order by tc_fecha desc limit 1");
             s.Dispose();
             return tc;
         }
