@@ -27,7 +27,7 @@ namespace licencias
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
-            Program.form1.Hide();
+            Elementos.frmPrincipal.Hide();
             // A missing argument throws here, before the try block, so it is not reported in a
             // message box the way service errors are.
             string opcion = Environment.GetCommandLineArgs()[1];
