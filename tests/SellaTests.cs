@@ -9,8 +9,8 @@ using Xunit;
 // Llave y certificado hechos como un CSD del SAT: PKCS#8 cifrado (DER) y certificado DER con el RFC.
 public class SellaTests
 {
-    static readonly byte[] key, cer;
-    const string pwd = "12345678a", cadena = "||3.3|A|1|2024-01-15T10:00:00|Peñasco|1160.00||";
+    internal static readonly byte[] key, cer;
+    internal const string pwd = "12345678a", cadena = "||3.3|A|1|2024-01-15T10:00:00|Peñasco|1160.00||";
 
     static SellaTests()
     {

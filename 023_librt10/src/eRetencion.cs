@@ -340,19 +340,19 @@ namespace lib_rt10
                         c.complemento = n6.OuterXml;
                     }
 
-                    n6 = n5.SelectSingleNode("./intereses:intereses", nsmgr);
+                    n6 = n5.SelectSingleNode("./intereses:Intereses", nsmgr);
                     if (n6 != null)
                     {
                         c.tipo_comple = "intereses";
                         c.complemento = n6.OuterXml;
                     }
-                    n6 = n5.SelectSingleNode("./intereseshipotecarios:intereseshipotecarios", nsmgr);
+                    n6 = n5.SelectSingleNode("./intereseshipotecarios:Intereseshipotecarios", nsmgr);
                     if (n6 != null)
                     {
                         c.tipo_comple = "intereseshipotecarios";
                         c.complemento = n6.OuterXml;
                     }
-                    n6 = n5.SelectSingleNode("./operacionesconderivados:operacionesconderivados", nsmgr);
+                    n6 = n5.SelectSingleNode("./operacionesconderivados:Operacionesconderivados", nsmgr);
                     if (n6 != null)
                     {
                         c.tipo_comple = "operacionesconderivados";
@@ -389,20 +389,20 @@ namespace lib_rt10
                         }
                     }
 
-                    n6 = n5.SelectSingleNode("./planesderetiro:planesderetiro", nsmgr);
+                    n6 = n5.SelectSingleNode("./planesderetiro:Planesderetiro", nsmgr);
                     if (n6 != null)
                     {
                         c.tipo_comple = "planesderetiro";
                         c.complemento = n6.OuterXml;
                     }
-                    n6 = n5.SelectSingleNode("./premios:premios", nsmgr);
+                    n6 = n5.SelectSingleNode("./premios:Premios", nsmgr);
                     if (n6 != null)
                     {
                         c.tipo_comple = "premios";
                         c.complemento = n6.OuterXml;
                     }
 
-                    n6 = n5.SelectSingleNode("./sectorfinanciero:sectorfinanciero", nsmgr);
+                    n6 = n5.SelectSingleNode("./sectorfinanciero:SectorFinanciero", nsmgr);
                     if (n6 != null)
                     {
                         c.tipo_comple = "sectorfinanciero";
@@ -651,7 +651,7 @@ namespace lib_rt10
 
                 // cert_data fills sno_cert from the certificate bytes. The serial written to
                 // NumCert therefore always matches the certificate embedded in Cert.
-                r = Sella.cert_data(cer2, ref sno_cert, ref d1, ref d2, ref sSerie, ref sRFC, ref val);
+                r = Sella.cert_data(cer2, out sno_cert, out d1, out d2, out sSerie, out sRFC, out val);
 
                 if (r != "") return ("error CER = " + r);
 
