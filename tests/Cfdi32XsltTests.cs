@@ -1,10 +1,6 @@
-using System.IO;
-using System.Xml;
-using System.Xml.Xsl;
 using Xunit;
 
-// lib_ef32 (014) aun no compila: la cadena se pide a XslCompiledTransform como lo hace
-// eComprobante.gen_cadena_orig_3_2, con Load(typeof(Cfdi32Xslt)).
+// La cadena original por eComprobante.gen_cadena_orig_3_2 (lib_ef32), que carga typeof(Cfdi32Xslt).
 public class Cfdi32XsltTests
 {
     const string Cfdi = @"<?xml version=""1.0"" encoding=""UTF-8""?>
@@ -36,15 +32,13 @@ public class Cfdi32XsltTests
     [Fact]
     public void CadenaOriginal32()
     {
-        XslCompiledTransform transformador = new XslCompiledTransform();
-        transformador.Load(typeof(Cfdi32Xslt));
-        StringWriter cadena = new StringWriter();
-        transformador.Transform(new XmlTextReader(new StringReader(Cfdi)), null, cadena);
+        string cadena;
+        Assert.Equal("", lib_ef32.eComprobante.gen_cadena_orig_3_2(Cfdi, out cadena));
         Assert.Equal("||3.2|2016-05-10T12:30:00|ingreso|PAGO EN UNA SOLA EXHIBICION|200.00|0.00|1|MXN|190.67|01|Monterrey, Nuevo Leon|1234"
             + "|AAA010101AAA|Emisor de Prueba|Av. Juarez|100|Centro|Monterrey|Nuevo Leon|Mexico|64000"
             + "|Hidalgo|5|Guadalupe|Nuevo Leon|Mexico|67100|Regimen General de Ley Personas Morales"
             + "|XAXX010101000|Publico en General|Jalisco|Mexico"
             + "|1|PIEZA|P-1|Producto uno|150.00|150.00|2|SERVICIO|Servicio dos|25.00|50.00"
-            + "|ISR|20.00|IVA|21.33|41.33|IVA|16.00|32.00|IEPS|0.00|0.00|32.00||", cadena.ToString());
+            + "|ISR|20.00|IVA|21.33|41.33|IVA|16.00|32.00|IEPS|0.00|0.00|32.00||", cadena);
     }
 }

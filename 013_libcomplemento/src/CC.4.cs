@@ -7,7 +7,7 @@ using lib_nomina12;
 
 namespace lib_complemento
 {
-    public class CC
+    public partial class CC
     {
 
         public static string getNS(string t, TuristaPasajeroExtranjero tpe)

@@ -13,7 +13,7 @@ using System.Xml.Serialization;
 namespace lib_complemento
 {
 // complemento  nomina 12  -- 2018
-public class CC     
+public partial class CC     
 {
     /// <summary>
     /// Builds one nomina12:Nomina element per entry, concatenated with no wrapping root. A null or

@@ -1,7 +1,6 @@
 using System;
 using lib_q;
 using System.Collections.Generic;
-using opcion = lib_q.opcion;
 using System.Text;
 using System.Security.Cryptography;
 using lib_r;

@@ -8,14 +8,8 @@ using lib_nomina12;				// nomina 1.2
 
 namespace lib_complemento  // 27-09-19
     {
-     public class CC
+     public partial class CC
         {
-		 /// <summary>
-		 /// Line terminator appended after every printed line; it is never set here, so callers
-		 /// must assign it before any txt call or lines run together.
-		 /// </summary>
-		 public static string lf;
-
 		 /// <summary>
 		 /// Formats one address as two or more lines; returns "" for a missing address so callers
 		 /// can concatenate the result unconditionally.

@@ -924,7 +924,7 @@ namespace lib_ef32pdf
                 y = y + 40;
                 // When the certification chain is missing it is rebuilt and stored on the
                 // comprobante, as in the invoice layout.
-                if (c1.cadena_timbre == "") c1.cadena_timbre = R.gen_cadena_tim(c1.uuid, c1.fecha_timbre, c1.sello_orig, c1.sello_sat);
+                if (c1.cadena_timbre == "") c1.cadena_timbre = R.gen_cadena_tim(c1.uuid, c1.fecha_timbre, c1.sello_orig, c1.serie_sat);
                 retval = pf.pg_text_c(c1.cadena_timbre, 60, y, 1450);
 
                 y = y + (40 * retval);

@@ -813,9 +813,9 @@ namespace lib_ef32pdf
 
                 retval = pf.pg_font("Arial", 6, "NEGRO", "", "N");
                 y = y + 40;
-                // When the certification chain is missing it is rebuilt from the folio, stamp date
-                // and both seals, and stored back on the comprobante.
-                if (c1.cadena_timbre == "") c1.cadena_timbre = R.gen_cadena_tim(c1.uuid, c1.fecha_timbre, c1.sello_orig, c1.sello_sat);
+                // When the certification chain is missing it is rebuilt from the folio, stamp date,
+                // the CFDI seal and the SAT certificate number, and stored back on the comprobante.
+                if (c1.cadena_timbre == "") c1.cadena_timbre = R.gen_cadena_tim(c1.uuid, c1.fecha_timbre, c1.sello_orig, c1.serie_sat);
                 retval = pf.pg_text_c(c1.cadena_timbre, 60, y, 1450);
                 y = y + (40 * retval);
 

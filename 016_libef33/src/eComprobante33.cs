@@ -766,7 +766,7 @@ namespace lib_ef33
                     string nombre, regimen;
                     nombre = regimen = s = "";
                     if (c.validarDb)
-                        s = catCfdi33.val_lista_rfc(c.receptor_rfc, false, ref nombre, ref regimen);
+                        s = catCfdi33.val_lista_rfc(c.receptor_rfc, false, out nombre, out regimen);
 
                     // "@@@" from val_lista_rfc is treated like success, the same as an empty
                     // string.
@@ -1849,9 +1849,7 @@ namespace lib_ef33
                    // FormaDePagoP 99 is rejected for payments.
                    if (p.FormaDePagoP == "99") return "PAG099 FormaDePagoP no debe ser 99";
 
-                   // This path has no namespace prefix, so it only matches DoctoRelacionado
-                   // elements that have no namespace.
-                   nl2 = n3.SelectNodes("./DoctoRelacionado", nsmgr);
+                   nl2 = n3.SelectNodes("./pago10:DoctoRelacionado", nsmgr);
 
                    if (Q.dentro(c.tipo, "I,E")) {
                        if (nl2.Count > 0) return "PAG099 No debe haber DoctoRelacionado para TipoDeComprobante I o E";
@@ -2479,7 +2477,7 @@ namespace lib_ef33
 
                     if (valida_cat)
                     {
-                        s = catCfdi33.val_lista_rfc(cm1.receptor_rfc, false, ref nombre, ref regimen);
+                        s = catCfdi33.val_lista_rfc(cm1.receptor_rfc, false, out nombre, out regimen);
                         if (s != "" && s != "@@@")
                             return "El atributo cfdi:Comprobante:Receptor:rfc " +
                                    "debe tener un RFC valido dentro de la lista de RFC's";

@@ -267,7 +267,7 @@ namespace lib_ef33pdf
                     if (c1.tipo == "P")
                     {
                         y6 += 40;
-                        paso = ePago10.txt(c1.pago10);
+                        paso = ePagos10.txt(c1.pago10);
                         x1 = pf.pg_text_c(paso, 200, y6, 1450);
                         y6 += x1*35;
 
@@ -681,7 +681,7 @@ namespace lib_ef33pdf
                         // Observaciones only when there is no notary section.
                         if (c1.notario == null)
                         {
-                            if (c1.tipo == "P") obs += ePago10.txt(c1.pago10);
+                            if (c1.tipo == "P") obs += ePagos10.txt(c1.pago10);
                             else obs += eComprobante33.crea_txt_general(c1);
                         }
                         if (c1.observaciones != "" || obs != "" || c1.dia_revision != "" || c1.descuento_ppago>0.0M ||
@@ -1628,7 +1628,7 @@ namespace lib_ef33pdf
 
 
             int shot = 1;
-            foreach (ePago10 pago in c1.pago10)
+            foreach (ePago10 pago in c1.pago10.lPagos)
             {
                 // Payments are numbered from 1 in list order.
                 paso = "Pago Numero: " + shot;
