@@ -8,7 +8,7 @@ using Xunit;
 public class Cfdi32Tests
 {
     // Un CFDI 3.2 timbrado, con los numeros como los escribe genera_xml.
-    const string Timbrado = @"<?xml version=""1.0"" encoding=""utf-8""?>
+    internal const string Timbrado = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <cfdi:Comprobante xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xmlns:cfdi=""http://www.sat.gob.mx/cfd/3"" version=""3.2"" tipoDeComprobante=""ingreso"" serie=""A"" folio=""7"" fecha=""2016-05-10T12:30:00"" formaDePago=""PAGO EN UNA SOLA EXHIBICION"" subTotal=""1000.00"" total=""1053.33"" Moneda=""MXN"" metodoDePago=""01"" LugarExpedicion=""Monterrey, Nuevo Leon"" noCertificado=""20001000000200001428"" sello=""U2VsbG9DRkQ="" certificado=""Q2VydGlmaWNhZG8="">
   <cfdi:Emisor rfc=""AAA010101AAA"" nombre=""Emisor de Prueba"">
     <cfdi:DomicilioFiscal calle=""Av. Juarez"" noExterior=""100"" colonia=""Centro"" municipio=""Monterrey"" estado=""Nuevo Leon"" pais=""Mexico"" codigoPostal=""64000""/>

@@ -20,12 +20,12 @@ public class Cfdi33Tests
         "Version=\"3.3\" Serie=\"A\" Folio=\"17\" Fecha=\"2021-05-10T10:00:00\" LugarExpedicion=\"44100\" " +
         "NoCertificado=\"30001000000400002434\" Sello=\"QUJDRA==\" Certificado=\"TUlJQw==\" ";
 
-    const string Timbre = "<tfd:TimbreFiscalDigital xmlns:tfd=\"http://www.sat.gob.mx/TimbreFiscalDigital\" " +
+    internal const string Timbre = "<tfd:TimbreFiscalDigital xmlns:tfd=\"http://www.sat.gob.mx/TimbreFiscalDigital\" " +
         "xsi:schemaLocation=\"http://www.sat.gob.mx/TimbreFiscalDigital http://www.sat.gob.mx/sitio_internet/cfd/TimbreFiscalDigital/TimbreFiscalDigitalv11.xsd\" " +
         "Version=\"1.1\" UUID=\"" + Uuid + "\" FechaTimbrado=\"2021-05-10T10:05:00\" RfcProvCertif=\"SPR190613I52\" " +
         "SelloCFD=\"QUJDRA==\" NoCertificadoSAT=\"00001000000505142236\" SelloSAT=\"U0FU\"/>";
 
-    const string Factura = Raiz +
+    internal const string Factura = Raiz +
         "TipoDeComprobante=\"I\" FormaPago=\"03\" MetodoPago=\"PUE\" Moneda=\"MXN\" SubTotal=\"250.00\" Total=\"270.00\">\n" +
         "<cfdi:Emisor Rfc=\"AAA010101AAA\" Nombre=\"Empresa Demo\" RegimenFiscal=\"601\"/>\n" +
         "<cfdi:Receptor Rfc=\"XOJI740919U48\" Nombre=\"Ignacio Perez\" UsoCFDI=\"G03\"/>\n" +

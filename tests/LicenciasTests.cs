@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 using Xunit;
 
-// Corre bin/licencias.exe bajo xvfb-run contra stubs/licencias_soap.py en 127.0.0.1:18081 (lo arranca .ci/run).
+// Corre bin/licencias.exe en el Xvfb :99 contra stubs/licencias_soap.py en 127.0.0.1:18081 (los arranca .ci/run).
 public class LicenciasTests
 {
 	static XElement Corre(string opcion, string archivo, [CallerFilePath] string fuente = "")
@@ -17,10 +17,18 @@ public class LicenciasTests
 		// la caja de mensaje espera una tecla: Return cada medio segundo, 30 s a lo mas
 		string sh = "mono \"$0\" " + opcion + " aaa010101aaa usr clave usr clave Nombre Equipo & p=$!; i=0; "
 			+ "while kill -0 $p 2>/dev/null && [ $i -lt 60 ]; do sleep 0.5; xdotool key Return 2>/dev/null; i=$((i+1)); done; kill $p 2>/dev/null; wait $p";
-		// pantalla propia por proceso: dos xvfb-run -a a la vez pueden tomar el mismo numero
-		var psi = new ProcessStartInfo("timeout", "60 xvfb-run -a -n " + (100 + Process.GetCurrentProcess().Id % 10000) + " sh -c '" + sh + "' \"" + exe + "\"") { WorkingDirectory = dir, UseShellExecute = false };
-		using (var p = Process.Start(psi))
-			Assert.True(p.WaitForExit(70000));
+		// pantalla :99, el Xvfb que arranca .ci/run
+		var psi = new ProcessStartInfo("timeout", "60 sh -c '" + sh + "' \"" + exe + "\"") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardError = true };
+		psi.EnvironmentVariables["DISPLAY"] = ":99";
+		string err = "Could not open display";
+		// a veces mono no abre la pantalla al arrancar: hasta tres intentos
+		for (int i = 0; i < 3 && err.Contains("Could not open display"); i++)
+			using (var p = Process.Start(psi))
+			{
+				err = p.StandardError.ReadToEnd();
+				Assert.True(p.WaitForExit(70000));
+			}
+		Assert.True(File.Exists(Path.Combine(dir, archivo)), err);
 		return XDocument.Load(Path.Combine(dir, archivo)).Root;
 	}
 

@@ -14,7 +14,7 @@ using Xunit;
 
 public class RetencionesTests
 {
-    static eRetencion Nueva()
+    internal static eRetencion Nueva()
     {
         var r = new eRetencion
         {
@@ -28,7 +28,7 @@ public class RetencionesTests
         return r;
     }
 
-    static string Sellada(eRetencion r)
+    internal static string Sellada(eRetencion r)
     {
         Assert.Equal("", eRetencion.sella_reten(eRetencion.genera_xml(r), SellaTests.cer, SellaTests.key, SellaTests.pwd, out string xml));
         return xml;

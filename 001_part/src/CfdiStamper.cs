@@ -127,7 +127,7 @@ class CfdiStamper
 			{
 				byte[] bufJpg = null;
 
-				err = lib_jpg33.jpg33.gen_cbb_de_xml(desError, ref bufJpg);
+				err = lib_jpg33.jpg33.gen_cbb_de_xml(desError, out bufJpg);
 
 				if (err != "")
 				{

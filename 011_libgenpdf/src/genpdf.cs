@@ -111,7 +111,7 @@ namespace lib_genpdf
                             eC32.sello_orig, eC32.serie_sat);
                         lib_ef32pdf.ef32pdf ef32p = new lib_ef32pdf.ef32pdf();
                         if (eC32.emisor_rfc == "UAC731101JT5") ef32p.nom_conceptos = "U";
-                        mensaje = ef32p.crea_pdf(eC32, ref bPdf, logo1,extLogo,yIni,yFin,recuadro,cancelada);
+                        mensaje = ef32p.crea_pdf(eC32, out bPdf, logo1,extLogo,yIni,yFin,recuadro,cancelada);
                         return mensaje;
                     case "3.3":
                         lib_ef33.eComprobante33 eC33 = new lib_ef33.eComprobante33();
@@ -143,7 +143,7 @@ namespace lib_genpdf
                 lib_rt10.eRetencion ret = new lib_rt10.eRetencion();
                 mensaje = lib_rt10.eRetencion.lee_xml(ret, "0", "CFDI", xml1);
                 if (mensaje != "") return mensaje;
-                mensaje = lib_rt10.eRetencion.crea_pdf(ret, ref bPdf, logo1, extLogo, yIni, yFin, true, false);
+                mensaje = lib_rt10.eRetencion.crea_pdf(ret, out bPdf, logo1, extLogo, yIni, yFin, true, false);
                 return mensaje;
             }
             else

@@ -187,7 +187,7 @@ namespace lib_ef33html
                 string cb_linea = "";
                 
                 // generar letrero de codigo barra
-                r = jpg33.get_let_cfdi33C( c1.uuid, c1.emisor_rfc, c1.receptor_rfc, c1.sello_orig, c1.total, ref cb_linea);
+                r = jpg33.get_let_cfdi33C( c1.uuid, c1.emisor_rfc, c1.receptor_rfc, c1.sello_orig, c1.total, out cb_linea);
                 if (r != "")
                 {
                     r = "ERR generar letrero de Codigo Barras " + r;
@@ -195,7 +195,7 @@ namespace lib_ef33html
                 }
                 
                 byte[] jpg = null;
-                r = jpg33.gen_cbb( cb_linea, ref jpg );
+                r = jpg33.gen_cbb( cb_linea, out jpg );
                 // An empty or missing image is treated as an error even when gen_cbb reports none.
                 if ( r != "" || jpg == null || jpg.Length == 0 )
                 {

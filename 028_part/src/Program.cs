@@ -93,9 +93,9 @@ public class CfdiStamper
 			DateTime fdesde= new DateTime();
 			DateTime fhasta= new DateTime();
 			string rfc=""; string serie=""; string NoCert="";
-			err=Sella.cert_data(l_cer64, ref NoCert, ref fdesde,ref fhasta,ref rfc,ref serie);
+			err=Sella.cert_data(l_cer64, out NoCert, out fdesde,out fhasta,out rfc,out serie);
 			if(err!="") {ee="error CER = "+err; goto fin;}
-			string pwd2=""; err=Sella.key_to_pem(l_key, pve, ref pwd2);
+			string pwd2=""; err=Sella.key_to_pem(l_key, pve, out pwd2);
 			if(err!="") { ee="Error Desencriptar CSD "+err; goto fin;}
 			
 			string sello;
@@ -238,7 +238,7 @@ public class CfdiStamper
 				if(cfdi1.sello_orig!=null && cfdi1.sello_orig.Length>10) selloFe= cfdi1.sello_orig.Substring(cfdi1.sello_orig.Length-8);
 				string abi="https://verificacfdi.facturaelectronica.sat.gob.mx/default.aspx?id=" + cfdi1.uuid + "&re=" + cfdi1.emisor_rfc +  "&rr="+cfdi1.receptor_rfc +  "&tt="+ cfdi1.total.ToString() +  "&fe="+selloFe;
 				pdf=null;
-				err=jpg33.gen_cbb(abi, ref pdf);
+				err=jpg33.gen_cbb(abi, out pdf);
 				if(err!="" || pdf==null) {
 					if(err=="" && pdf==null) err="viene vacio JPG";
 					pdf=null; ee="ERR genera JPG "+err; goto fin;}
@@ -336,7 +336,7 @@ fin:
 		string uuid="";
 		string noser,selloT, CadenaT, fSello;
 		DateTime fe;
-		R.get_timbre(xml1, out uuid, out fe,  out selloT, out noser, out CadenaT, out fSello,out cer);
+		R.get_timbre(xml1, out uuid, out fe,  out selloT, out noser, out fSello, out CadenaT,out cer);
 		
 	 	err="OK\nUUID="+uuid+
 	 		"\nFECHA-TIMBRE="+R.fecha_xml(fe)+

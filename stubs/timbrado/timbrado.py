@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stand-in del servicio de timbrado (PAC): reemplaza a https://HOST/timbre/timbrarV5.aspx (cte_tim5.T5)
-# y a los /x3/... de wsV5.host (lib_wsV5.wsV5, H5). Timbra de verdad: TimbreFiscalDigital 1.1 con UUID
+# y a los /x3/... de wsV5.host (lib_wsV5.wsV5, H5). Timbra de verdad: TimbreFiscalDigital 1.1 (1.0 en Retenciones y CFDI 3.2) con UUID
 # nuevo y SelloSAT RSA-SHA256 con su propia llave (openssl). Guarda en memoria los documentos por UUID
 # y el saldo por usuario (usuarios.txt). No envia correos. Lo prepara y arranca start.sh.
 # Uso: python3 timbrado.py DIR   (DIR con sat.key y sat.crt; escucha en 127.0.0.1:443)
@@ -43,14 +43,24 @@ def timbra(usr, xml):
     if USUARIOS[usr][1] <= 0: return "703", "703 Sin saldo de timbres", {}
     u = str(uuid.uuid4()).upper()
     fecha = datetime.datetime.now().strftime("%Y-%m-%dT%H:%M:%S")
-    cadena = "||1.1|%s|%s|%s|%s|%s||" % (u, fecha, RFC_PAC, a["sello"], NOCERT)
-    firma = subprocess.run(["openssl", "dgst", "-sha256", "-sign", KEY], input=cadena.encode(),
+    t10 = p == "retenciones" or a.get("version") == "3.2"  # Retenciones 1.0 y CFDI 3.2: TimbreFiscalDigital 1.0 (RSA-SHA1)
+    if t10:
+        cadena = "||1.0|%s|%s|%s|%s||" % (u, fecha, a["sello"], NOCERT)
+    else:
+        cadena = "||1.1|%s|%s|%s|%s|%s||" % (u, fecha, RFC_PAC, a["sello"], NOCERT)
+    firma = subprocess.run(["openssl", "dgst", "-sha1" if t10 else "-sha256", "-sign", KEY], input=cadena.encode(),
                            capture_output=True, check=True).stdout
     tfd = ('<tfd:TimbreFiscalDigital xmlns:tfd="http://www.sat.gob.mx/TimbreFiscalDigital" '
            'xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance" xsi:schemaLocation="http://www.sat.gob.mx/TimbreFiscalDigital '
            'http://www.sat.gob.mx/sitio_internet/cfd/TimbreFiscalDigital/TimbreFiscalDigitalv11.xsd" Version="1.1" '
            'UUID="%s" FechaTimbrado="%s" RfcProvCertif="%s" SelloCFD="%s" NoCertificadoSAT="%s" SelloSAT="%s"/>'
            % (u, fecha, RFC_PAC, a["sello"], NOCERT, base64.b64encode(firma).decode()))
+    if t10:
+        tfd = ('<tfd:TimbreFiscalDigital xmlns:tfd="http://www.sat.gob.mx/TimbreFiscalDigital" '
+               'xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance" xsi:schemaLocation="http://www.sat.gob.mx/TimbreFiscalDigital '
+               'http://www.sat.gob.mx/sitio_internet/TimbreFiscalDigital/TimbreFiscalDigital.xsd" version="1.0" '
+               'UUID="%s" FechaTimbrado="%s" selloCFD="%s" noCertificadoSAT="%s" selloSAT="%s"/>'
+               % (u, fecha, a["sello"], NOCERT, base64.b64encode(firma).decode()))
     txt = re.sub("<%s:Complemento\\s*/>" % p, "", xml.decode("utf-8-sig"))
     if "</%s:Complemento>" % p in txt:
         txt = txt.replace("</%s:Complemento>" % p, tfd + "</%s:Complemento>" % p, 1)
