@@ -10,7 +10,8 @@ using Xunit;
 // Requiere el stand-in de timbrado (stubs/timbrado/start.sh, lo arranca .ci/run).
 public class TimbradoTests
 {
-    const string Usr = "AAA010101AAA", Pwd = "pruebas123";
+    // usuario propio: las otras pruebas timbran con AAA010101AAA a la vez y cambian su saldo
+    const string Usr = "EKU9003173C9", Pwd = "pruebas123";
 
     static string Cfdi() =>
         "<?xml version=\"1.0\" encoding=\"UTF-8\"?><cfdi:Comprobante xmlns:cfdi=\"http://www.sat.gob.mx/cfd/3\" Version=\"3.3\" " +
@@ -40,7 +41,7 @@ public class TimbradoTests
 
     [Theory]
     [InlineData(Usr, "otra", 500, 702)]
-    [InlineData("AAA010101AA", Pwd, 500, 701)]
+    [InlineData("EKU9003173C", Pwd, 500, 701)]
     [InlineData(Usr, Pwd, 100, 711)]
     public void RechazaUsuarioPasswordYContenido(string usr, string pwd, int largo, int esperado)
     {
@@ -63,7 +64,7 @@ public class TimbradoTests
     public void RecuperaCfdiPorUuid()
     {
         Timbra(Usr, Pwd, Cfdi(), out _, out string xml, out string uuid, out _);
-        wsV5.getCfdiPorUUID(Usr, Pwd, Usr, uuid, out int codigo, out _, out byte[] cfdi);
+        wsV5.getCfdiPorUUID(Usr, Pwd, "AAA010101AAA", uuid, out int codigo, out _, out byte[] cfdi);
         Assert.Equal(0, codigo);
         Assert.Equal(xml, Encoding.UTF8.GetString(cfdi));
     }
