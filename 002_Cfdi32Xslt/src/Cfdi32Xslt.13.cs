@@ -1,5 +1,3 @@
-using System.IO;
-
 // staticData que pide XslCompiledTransform.Load(Type): salida text UTF-8, la tabla de nombres en el
 // orden de los indices que usa el codigo y los filtros de nombre (local, espacio) de GetNameFilter.
 public static partial class Cfdi32Xslt {
@@ -105,31 +103,5 @@ public static partial class Cfdi32Xslt {
     // 0..5 terceros (dv), 6 ventavehiculos (eb), 7 cfdi:Concepto (en)
     private static readonly int[] filtros = { 248, 342, 343, 342, 344, 342, 345, 342, 8, 342, 18, 342, 248, 357, 248, 363 };
 
-    private static byte[] staticData = DatosEstaticos();
-
-    // Mismo formato que XmlQueryStaticData.GetObjectData (version 0) con <xsl:output method="text" encoding="UTF-8"/>.
-    private static byte[] DatosEstaticos() {
-        MemoryStream datos = new MemoryStream();
-        BinaryWriter w = new BinaryWriter(datos);
-        w.Write((byte)0);
-        // XmlWriterSettings: codepage, OmitXmlDeclaration, NewLineHandling, NewLineChars, Indent, IndentChars,
-        // NewLineOnAttributes, CloseOutput, ConformanceLevel Auto, CheckCharacters, OutputMethod Text, sin cdata,
-        // MergeCDataSections, MediaType, DocTypeSystem, DocTypePublic, Standalone, AutoXmlDecl, ReadOnly
-        w.Write(65001); w.Write(false); w.Write((sbyte)0); w.Write(true); w.Write("\n"); w.Write((sbyte)0); w.Write(true); w.Write("  ");
-        w.Write(false); w.Write(false); w.Write((sbyte)0); w.Write(true); w.Write((sbyte)2); w.Write(0);
-        w.Write(true); w.Write(true); w.Write("text/plain"); w.Write(false); w.Write(false); w.Write((sbyte)0); w.Write(true); w.Write(true);
-        w.Write(0);                                     // reglas de espacios
-        w.Write(nombres.Length);
-        foreach (string nombre in nombres) w.Write(nombre);
-        w.Write(0);                                     // prefijos
-        w.Write(filtros.Length / 2);
-        foreach (int indice in filtros) {               // entero de 7 bits
-            int v = indice;
-            for (; v >= 0x80; v >>= 7) w.Write((byte)(v | 0x80));
-            w.Write((byte)v);
-        }
-        w.Write(0); w.Write(0); w.Write(0); w.Write(0);  // tipos, colaciones, globales, objetos
-        w.Flush();
-        return datos.ToArray();
-    }
+    private static byte[] staticData = XsltStaticData.Build(nombres, filtros);
 }

@@ -1,5 +1,3 @@
-using System.IO;
-
 public static partial class Cfdi33Xslt {
 
     // Atomized names, by index; the templates use them by number.
@@ -110,31 +108,5 @@ public static partial class Cfdi33Xslt {
     private static readonly int[] filters = { 310, 311, 229, 311, 314, 311, 22, 311, 1, 1, 1, 1, 1, 1, 378, 355, 229, 355 };
 
     // What Load(Type) reads: writer settings (method text, UTF-8), names and filters.
-    private static byte[] staticData = BuildStaticData();
-
-    private static byte[] BuildStaticData() {
-        MemoryStream data = new MemoryStream();
-        BinaryWriter w = new BinaryWriter(data);
-        w.Write((byte)0);
-        w.Write(65001); w.Write(false); w.Write((sbyte)0); w.Write(true); w.Write("\n");
-        w.Write((sbyte)0); w.Write(true); w.Write("  "); w.Write(false); w.Write(false);
-        w.Write((sbyte)0); w.Write(true); w.Write((sbyte)2); w.Write(0); w.Write(true);
-        w.Write(true); w.Write("text/plain"); w.Write(false); w.Write(false); w.Write((sbyte)0);
-        w.Write(true); w.Write(true);
-        w.Write(0);
-        w.Write(names.Length);
-        foreach (string name in names) {
-            w.Write(name);
-        }
-        w.Write(0);
-        w.Write(filters.Length / 2);
-        foreach (int index in filters) {
-            for (int v = index; ; v >>= 7) {
-                if (v < 0x80) { w.Write((byte)v); break; }
-                w.Write((byte)(v | 0x80));
-            }
-        }
-        w.Write(0); w.Write(0); w.Write(0); w.Write(0);
-        return data.ToArray();
-    }
+    private static byte[] staticData = XsltStaticData.Build(names, filters);
 }
