@@ -89,7 +89,7 @@ public class Cfdi32Tests
         Assert.Equal("", new lib_ef32pdf.ef32pdf().crea_pdf(c, out pdf, null, ""));
         string f = Path.Combine(Run.TempDir(), "n.pdf");
         File.WriteAllBytes(f, pdf);
-        string t = PdfTests.Sh("pdftotext", "-layout " + f + " -");
+        string t = Run.Sh("pdftotext", "-layout " + f + " -");
         foreach (string v in new[] { "AAA010101AAA", "XAXX010101000", "5A4B2C1D-0000-4000-8000-123456789ABC",
             "Mil cincuenta y tres Pesos 33/100 M.N.", "RECIBO DE NOMINA", "Sueldo",
             "Neto a Pagar esta Nomina: $950.00 son: novecientos cincuenta pesos 00/100 M.N." })

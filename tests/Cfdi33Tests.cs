@@ -93,7 +93,7 @@ public class Cfdi33Tests
         Assert.Equal("", new ef33pdf().crea_pdf(c, out buf));
         string f = Path.Combine(Run.TempDir(), "c.pdf");
         File.WriteAllBytes(f, buf);
-        return PdfTests.Sh("pdftotext", f + " -");
+        return Run.Sh("pdftotext", f + " -");
     }
 
     [Fact]

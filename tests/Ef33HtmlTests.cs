@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using lib_ef33;
@@ -27,7 +26,7 @@ public class Ef33HtmlTests
     {
         string disco = Run.TempDir();
         Directory.CreateDirectory(disco + "/procesos");
-        Process.Start("ln", "-s /usr/bin/wkhtmltopdf " + disco + "/procesos/wkhtmltopdf.exe").WaitForExit();
+        Run.Sh("ln", "-s /usr/bin/wkhtmltopdf " + disco + "/procesos/wkhtmltopdf.exe");
         File.WriteAllBytes(disco + "/procesos/libgcc_s_dw2-1.dll", new byte[0]);
         Lib.Data.ConnectionStrings.disco = disco;
 
@@ -35,8 +34,7 @@ public class Ef33HtmlTests
         Assert.Equal("", ef33html.crea_html_pdf(Lee(), out byte[] pdf, html, new Dictionary<string, string> { { "almacen", "Norte" } }));
 
         File.WriteAllBytes(disco + "/f.pdf", pdf);
-        var p = Process.Start(new ProcessStartInfo("pdftotext", disco + "/f.pdf -") { UseShellExecute = false, RedirectStandardOutput = true });
-        string txt = p.StandardOutput.ReadToEnd();
+        string txt = Run.Sh("pdftotext", disco + "/f.pdf -");
         foreach (string s in new[] { "folio: 17", "emisor_rfc: AAA010101AAA", "receptor_rfc: XOJI740919U48", "total: 270.00",
             "uuid: 6F1B2C3D-4E5F-4A6B-8C7D-9E0F1A2B3C4D", "almacen: Norte" })
             Assert.Contains(s, txt);

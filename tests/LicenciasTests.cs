@@ -1,19 +1,18 @@
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 using Xunit;
 
 // Corre bin/licencias.exe en el Xvfb :99 contra stubs/licencias_soap.py en 127.0.0.1:18081 (los arranca .ci/run).
 public class LicenciasTests
 {
-	static XElement Corre(string opcion, string archivo, [CallerFilePath] string fuente = "")
+	static XElement Corre(string opcion, string archivo)
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "licencias_" + opcion + "_" + Process.GetCurrentProcess().Id);
 		Directory.CreateDirectory(dir);
 		File.Delete(Path.Combine(dir, archivo));
-		string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(fuente), "../bin/licencias.exe"));
+		string exe = Path.Combine(Run.Bin, "licencias.exe");
 		// la caja de mensaje espera una tecla: Return cada medio segundo, 30 s a lo mas
 		string sh = "mono \"$0\" " + opcion + " aaa010101aaa usr clave usr clave Nombre Equipo & p=$!; i=0; "
 			+ "while kill -0 $p 2>/dev/null && [ $i -lt 60 ]; do sleep 0.5; xdotool key Return 2>/dev/null; i=$((i+1)); done; kill $p 2>/dev/null; wait $p";

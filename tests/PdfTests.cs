@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -6,14 +5,6 @@ using Xunit;
 
 public class PdfTests
 {
-    internal static string Sh(string cmd, string args)
-    {
-        var p = Process.Start(new ProcessStartInfo(cmd, args) { UseShellExecute = false, RedirectStandardOutput = true });
-        string o = p.StandardOutput.ReadToEnd();
-        p.WaitForExit();
-        return o;
-    }
-
     [Fact]
     public void PaginaConTextoCajaImagenYQr()
     {
@@ -34,9 +25,9 @@ public class PdfTests
             Assert.Equal(0, pf.pg_print());
         }
 
-        Assert.Contains("Factura Peñasco", Sh("pdftotext", pdf + " -"));
-        Assert.Matches(@"Pages:\s+1\n", Sh("pdfinfo", pdf));
-        Sh("pdfimages", "-png " + pdf + " " + d + "/i");
+        Assert.Contains("Factura Peñasco", Run.Sh("pdftotext", pdf + " -"));
+        Assert.Matches(@"Pages:\s+1\n", Run.Sh("pdfinfo", pdf));
+        Run.Sh("pdfimages", "-png " + pdf + " " + d + "/i");
         Assert.True(File.Exists(d + "/i-000.png"));
         // barcode2 pasa el texto a mayusculas
         Assert.Equal(url.ToUpper(), new ZXing.BarcodeReader().Decode(new Bitmap(d + "/i-001.png")).Text);

@@ -22,7 +22,7 @@ public class QuavotoTests
         return d;
     }
 
-    static string Texto(string pdf) => PdfTests.Sh("pdftotext", pdf + " -");
+    static string Texto(string pdf) => Run.Sh("pdftotext", pdf + " -");
 
     static string Texto(byte[] pdf)
     {

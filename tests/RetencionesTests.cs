@@ -72,7 +72,7 @@ public class RetencionesTests
         Assert.Equal("", eRetencion.crea_pdf(r, out byte[] pdf, null, "", 0, 0, true, false));
         string f = Path.Combine(Run.TempDir(), "r.pdf");
         File.WriteAllBytes(f, pdf);
-        string txt = PdfTests.Sh("pdftotext", f + " -");
+        string txt = Run.Sh("pdftotext", f + " -");
         Assert.Contains("AAA010101AAA", txt);
         Assert.Contains("BBB010101BB1", txt);
     }

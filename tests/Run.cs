@@ -20,6 +20,15 @@ public static class Run
         }
     }
 
+    // Corre un comando y devuelve su salida estandar.
+    public static string Sh(string cmd, string args)
+    {
+        var p = Process.Start(new ProcessStartInfo(cmd, args) { UseShellExecute = false, RedirectStandardOutput = true });
+        string o = p.StandardOutput.ReadToEnd();
+        p.WaitForExit();
+        return o;
+    }
+
     public static string TempDir()
     {
         string d = Path.Combine(Path.GetTempPath(), "t" + Path.GetRandomFileName());

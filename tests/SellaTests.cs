@@ -15,9 +15,9 @@ public class SellaTests
     static SellaTests()
     {
         string d = Run.TempDir();
-        PdfTests.Sh("openssl", "genrsa -out " + d + "/k.pem 2048");
-        PdfTests.Sh("openssl", "pkcs8 -topk8 -v2 des3 -in " + d + "/k.pem -outform DER -out " + d + "/k.key -passout pass:" + pwd);
-        PdfTests.Sh("openssl", "req -x509 -new -key " + d + "/k.pem -days 365 -set_serial 0x3330303031303030303030343030303032343334"
+        Run.Sh("openssl", "genrsa -out " + d + "/k.pem 2048");
+        Run.Sh("openssl", "pkcs8 -topk8 -v2 des3 -in " + d + "/k.pem -outform DER -out " + d + "/k.key -passout pass:" + pwd);
+        Run.Sh("openssl", "req -x509 -new -key " + d + "/k.pem -days 365 -set_serial 0x3330303031303030303030343030303032343334"
             + " -subj \"/CN=EMPRESA DE PRUEBA/x500UniqueIdentifier=AAA010101AAA \\/ XAXX010101000/OU=Matriz\" -outform DER -out " + d + "/k.cer");
         key = File.ReadAllBytes(d + "/k.key");
         cer = File.ReadAllBytes(d + "/k.cer");
