@@ -242,6 +242,8 @@ namespace cte_tim5
             }//...try
             catch (WebException ex2)
             {    
+                if (ex2.Response != null)
+                    ex2.Response.Close();
                 // Only a timeout maps to 831, and 831 is the one code the caller's retry loop
                 // repeats. Every other transport failure ends as 832 and is not retried.
                 if(ex2.Status == WebExceptionStatus.Timeout)
