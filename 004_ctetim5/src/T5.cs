@@ -232,7 +232,7 @@ namespace cte_tim5
                 }
                 
                 // código
-                if (HttpResp.GetResponseHeader("codigo") == null)
+                if (String.IsNullOrEmpty(HttpResp.GetResponseHeader("codigo")))
                     codigo = 991;
                 else { 
                     tval = HttpResp.GetResponseHeader("codigo");

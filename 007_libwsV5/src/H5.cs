@@ -68,7 +68,7 @@ public class H5 {
             sr.Close();
           // A missing header is recorded as "991" but does not end the call here; the body checks
           // below still run, and "991" makes the final check fail.
-          if (resp.GetResponseHeader("codigo") == null)
+          if (String.IsNullOrEmpty(resp.GetResponseHeader("codigo")))
               codigo = "991";
           else
             codigo = resp.GetResponseHeader("codigo");
@@ -127,7 +127,7 @@ public class H5 {
             StreamReader sr = new StreamReader(resp1.GetResponseStream());
             resp = sr.ReadToEnd();
             sr.Close();
-          if (resp1.GetResponseHeader("codigo") == null)
+          if (String.IsNullOrEmpty(resp1.GetResponseHeader("codigo")))
               codigo = "991";
           else
             codigo = resp1.GetResponseHeader("codigo");

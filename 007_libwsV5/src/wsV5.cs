@@ -114,7 +114,7 @@ public class wsV5 {
 
           // The body is read before the header is checked, so when the header is missing the body
           // text in mensaje is replaced by a fixed message.
-          if (resp.GetResponseHeader("codigo") == null)
+          if (String.IsNullOrEmpty(resp.GetResponseHeader("codigo")))
           {
               codigo = 991;
               mensaje = "No viene codigo error";
@@ -210,7 +210,7 @@ public class wsV5 {
             mensaje = sr.ReadToEnd();
             sr.Close();
 
-          if (resp.GetResponseHeader("codigo") == null)
+          if (String.IsNullOrEmpty(resp.GetResponseHeader("codigo")))
           {
               codigo = 991;
               mensaje = "No viene codigo error";
