@@ -302,12 +302,12 @@ public static void getCfdiPorDatos(string usr_ws, string pwd_ws, string tipoCFDI
          return;
      }
      // Pipe-separated KEY=value request. The values are not escaped, so a '|' in any field would
-     // shift the fields that follow. The total uses the current culture's ToString, which sets the
-     // decimal separator.
+     // shift the fields that follow. The total is written with the invariant culture, so the
+     // decimal separator is always a point.
      string v = "RFC1=" + usr_ws + "|PWDW=" + pwd_ws + 
          "|VERS=3.2|TIPO=" + tipoCFDI +
          "|RFC2=" + rfcEmisor + "|SERI=" + serie + "|FOLI=" + folio + "|TOTA=" +
-         total + "|RFC3=" + rfcReceptor + "|FECH=" +
+         total.ToString(System.Globalization.CultureInfo.InvariantCulture) + "|RFC3=" + rfcReceptor + "|FECH=" +
          Q.editf(fechaCfdi, "aaaa-mm-dd");
      string resp;
      bool b = H5.ws2(host + "/x3/getCfdiPorDatos", v, out resp, out mensaje);
