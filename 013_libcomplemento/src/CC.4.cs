@@ -220,13 +220,13 @@ namespace lib_complemento
                 sb.Append("</detallista:gln>\n");
                 sb.Append("<detallista:nameAndAddress>\n");
                 sb.Append("<detallista:name>");
-                sb.Append(dd.ship_name);
+                sb.Append(R.b(dd.ship_name));
                 sb.Append("</detallista:name>\n");
                 sb.Append("<detallista:streetAddressOne>");
-                sb.Append(dd.ship_address);
+                sb.Append(R.b(dd.ship_address));
                 sb.Append("</detallista:streetAddressOne>\n");
                 sb.Append("<detallista:city>");
-                sb.Append(dd.ship_city);
+                sb.Append(R.b(dd.ship_city));
                 sb.Append("</detallista:city>\n");
                 sb.Append("<detallista:postalCode>");
                 sb.Append(dd.ship_postalCode);
@@ -246,13 +246,13 @@ namespace lib_complemento
                 sb.Append("</detallista:alternatePartyIdentification>\n");
                 sb.Append("<detallista:nameAndAddress>\n");
                 sb.Append("<detallista:name>");
-                sb.Append(dd.creator_name);
+                sb.Append(R.b(dd.creator_name));
                 sb.Append("</detallista:name>\n");
                 sb.Append("<detallista:streetAddressOne>");
-                sb.Append(dd.creator_address);
+                sb.Append(R.b(dd.creator_address));
                 sb.Append("</detallista:streetAddressOne>\n");
                 sb.Append("<detallista:city>");
-                sb.Append(dd.creator_city);
+                sb.Append(R.b(dd.creator_city));
                 sb.Append("</detallista:city>\n");
                 sb.Append("<detallista:postalCode>");
                 sb.Append(dd.creator_postalCode);
@@ -314,7 +314,7 @@ namespace lib_complemento
             {
                 sb.Append("<detallista:shipmentDetail>");
                 sb.Append(dd.shipmentDetail);
-                sb.Append("\">\n");
+                sb.Append("</detallista:shipmentDetail>\n");
             }
 
             if (dd.ACharge_percentage > 0 || dd.ACharge_Number != "")
@@ -363,7 +363,7 @@ namespace lib_complemento
                 sb.Append(d2.language);
                 sb.Append("\">\n");
                 sb.Append("<detallista:longText>");
-                sb.Append(d2.ItemDescription);
+                sb.Append(R.b(d2.ItemDescription));
                 sb.Append("</detallista:longText>\n");
                 sb.Append("</detallista:tradeItemDescriptionInformation>\n");
                 sb.Append("<detallista:invoicedQuantity ");
@@ -419,7 +419,7 @@ namespace lib_complemento
                     sb.Append("</detallista:ReferenceDate>\n");
                     sb.Append("<detallista:nameAndAddress>\n");
                     sb.Append("<detallista:name>");
-                    sb.Append(d2.Customs_name);
+                    sb.Append(R.b(d2.Customs_name));
                     sb.Append("</detallista:name>\n");
                     sb.Append("</detallista:nameAndAddress>\n");
                     sb.Append("</detallista:Customs>\n");
@@ -701,7 +701,7 @@ namespace lib_complemento
                     sb.Append(s.BancoEmisor);
                     sb.Append("\" ");
                     sb.Append("Nombre=\"");
-                    sb.Append(s.O_Nombre);
+                    sb.Append(R.b(s.O_Nombre));
                     sb.Append("\" ");
                     sb.Append("TipoCuenta=\"");
                     sb.Append(s.O_TipoCuenta);
@@ -719,7 +719,7 @@ namespace lib_complemento
                     sb.Append(s.BancoReceptor);
                     sb.Append("\" ");
                     sb.Append("Nombre=\"");
-                    sb.Append(s.B_Nombre);
+                    sb.Append(R.b(s.B_Nombre));
                     sb.Append("\" ");
                     sb.Append("TipoCuenta=\"");
                     sb.Append(s.B_TipoCuenta);
