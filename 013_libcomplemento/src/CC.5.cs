@@ -21,18 +21,21 @@ namespace lib_complemento
    // closing root tags.
    if(renova.TipoDeDecreto=="01")
    { X.Append("<decreto:DecretoRenovVehicular ");
-   // Every vehicle in the list appends another VehEnaj attribute to the same opening tag and
-   // reopens it with " >", so more than one vehicle produces repeated attributes and a malformed
-   // element; the shown code only holds together for a single vehicle.
+   // The VehEnaj attribute is taken from the first vehicle and the opening tag is closed once;
+   // each vehicle in the list then adds its own child elements.
+   bool abierto=false;
    foreach(RenovacionVehiculos2 R2 in renova.veh)
-    { X.Append("VehEnaj=\"");   X.Append(R2.VehEnaj);    X.Append("\" ");
-     X.Append(" >\n");
+    { if(!abierto)
+      { X.Append("VehEnaj=\"");   X.Append(R2.VehEnaj);    X.Append("\" ");
+        X.Append(" >\n");
+        abierto=true;
+      }
      //-------------------
      X.Append("<decreto:VehiculosUsadosEnajenadoPermAlFab ");
        X.Append("PrecioVehUsado=\"");  X.Append(R2.PrecioVehUsado.ToString());  X.Append("\" ");
-       X.Append("TipoVeh=\"");  X.Append(R2.TipoVeh);  X.Append("\" ");
-       X.Append("Marca=\"");    X.Append(R2.Marca);  X.Append("\" ");
-       X.Append("TipooClase=\"");    X.Append(R2.TipooClase);  X.Append("\" ");
+       X.Append("TipoVeh=\"");  X.Append(lib_r.R.b(R2.TipoVeh));  X.Append("\" ");
+       X.Append("Marca=\"");    X.Append(lib_r.R.b(R2.Marca));  X.Append("\" ");
+       X.Append("TipooClase=\"");    X.Append(lib_r.R.b(R2.TipooClase));  X.Append("\" ");
        X.Append("Año=\"");    X.Append(R2.Anio);  X.Append("\" ");
       // Optional attributes are omitted when the field is the empty string; a null field still
       // passes this test and is written as an empty attribute value.
@@ -81,15 +84,19 @@ namespace lib_complemento
    //SUSTITUCION
    if(renova.TipoDeDecreto=="02")
    { X.Append("<decreto:DecretoSustitVehicular ");
+     bool abierto=false;
      foreach(RenovacionVehiculos2 R2 in renova.veh)
-      { X.Append("VehEnaj=\"");   X.Append(R2.VehEnaj);    X.Append("\" ");
-       X.Append(" >\n");
+      { if(!abierto)
+        { X.Append("VehEnaj=\"");   X.Append(R2.VehEnaj);    X.Append("\" ");
+          X.Append(" >\n");
+          abierto=true;
+        }
        //-------------------
        X.Append("<decreto:VehiculoUsadoEnajenadoPermAlFab ");
          X.Append("PrecioVehUsado=\"");  X.Append(R2.PrecioVehUsado.ToString());  X.Append("\" ");
-         X.Append("TipoVeh=\"");  X.Append(R2.TipoVeh);  X.Append("\" ");
-         X.Append("Marca=\"");    X.Append(R2.Marca);  X.Append("\" ");
-         X.Append("TipooClase=\"");    X.Append(R2.TipooClase);  X.Append("\" ");
+         X.Append("TipoVeh=\"");  X.Append(lib_r.R.b(R2.TipoVeh));  X.Append("\" ");
+         X.Append("Marca=\"");    X.Append(lib_r.R.b(R2.Marca));  X.Append("\" ");
+         X.Append("TipooClase=\"");    X.Append(lib_r.R.b(R2.TipooClase));  X.Append("\" ");
          X.Append("Año=\"");    X.Append(R2.Anio);  X.Append("\" ");
         if(R2.Modelo!="")
          { X.Append("Modelo=\"");    X.Append(R2.Modelo);  X.Append("\" ");
@@ -177,7 +184,7 @@ namespace lib_complemento
      X.Append("claveEstacion=\"");       X.Append(CDCC.claveEstacion);       X.Append("\" ");
      X.Append("cantidad=\"");            X.Append(CDCC.cantidad.ToString());   X.Append("\" ");
     if(CDCC.nombreCombustible!="")
-     {X.Append("nombreCombustible=\"");       X.Append(CDCC.nombreCombustible);       X.Append("\" "); }
+     {X.Append("nombreCombustible=\"");       X.Append(lib_r.R.b(CDCC.nombreCombustible));       X.Append("\" "); }
      X.Append("folioOperacion=\"");       X.Append(CDCC.folioOperacion);       X.Append("\" ");
      X.Append("valorUnitario=\"");            X.Append(CDCC.valorUnitario.ToString());   X.Append("\" ");
      X.Append("importe=\"");               X.Append(CDCC.importe.ToString());      X.Append("\" ");
@@ -261,7 +268,7 @@ namespace lib_complemento
      X.Append("Cantidad=\"");            X.Append(E11C.Cantidad.ToString());   X.Append("\" ");
      X.Append("Unidad=\"");              X.Append(E11C.Unidad);                X.Append("\" ");
     if(E11C.NombreCombustible!="")
-     {X.Append("NombreCombustible=\"");  X.Append(E11C.NombreCombustible);     X.Append("\" "); }
+     {X.Append("NombreCombustible=\"");  X.Append(lib_r.R.b(E11C.NombreCombustible));     X.Append("\" "); }
      X.Append("FolioOperacion=\"");      X.Append(E11C.FolioOperacion);        X.Append("\" ");
      X.Append("ValorUnitario=\"");       X.Append(E11C.ValorUnitario.ToString()); X.Append("\" ");
      X.Append("Importe=\"");             X.Append(E11C.Importe.ToString());       X.Append("\" ");
