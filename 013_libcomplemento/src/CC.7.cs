@@ -178,7 +178,7 @@ namespace lib_complemento {
 			sb.Append(pagoenespecie.FolioSolDon);
 			sb.Append("\" ");
 			sb.Append("PzaArtNombre=\"");
-			sb.Append(pagoenespecie.PzaArtNombre);
+			sb.Append(R.b(pagoenespecie.PzaArtNombre));
 			sb.Append("\" ");
 			sb.Append("PzaArtTecn=\"");
 			sb.Append(pagoenespecie.PzaArtTecn);
@@ -228,7 +228,7 @@ namespace lib_complemento {
 				sb.Append(v2.curp);
 				sb.Append("\" ");
 				sb.Append("nombre=\"");
-				sb.Append(v2.nombre);
+				sb.Append(R.b(v2.nombre));
 				sb.Append("\" ");
 				if (v2.numSeguridadSocial!="") {
 					sb.Append("numSeguridadSocial=\"");
@@ -486,7 +486,7 @@ namespace lib_complemento {
 			}
 			if (cce.Observaciones!="") {
 				sb.Append("Observaciones=\"");
-				sb.Append(cce.Observaciones);
+				sb.Append(R.b(cce.Observaciones));
 				sb.Append("\" ");
 			}
 			sb.Append(">\n");
@@ -523,7 +523,7 @@ namespace lib_complemento {
 				}
 				if (cce.Dest_Nombre!="") {
 					sb.Append("Nombre=\"");
-					sb.Append(cce.Dest_Nombre);
+					sb.Append(R.b(cce.Dest_Nombre));
 					sb.Append("\" ");
 				}
 				if (cce.Dest_Curp!="") {
