@@ -156,6 +156,11 @@ public class Cfdi33Tests
         var n = Assert.Single(c.nominas12);
         Assert.Equal(1000.00m, n.TotalPercepciones);
         Assert.Equal("", CC.valida(c.nominas12));
+        n.Deduc_TotalImpuestosRetenidos = 60.00m;
+        n.Deduc_TotalOtrasDeducciones = 40.00m;
+        Assert.Equal("No coincide totales de deducciones", CC.valida(c.nominas12));
+        n.Deduc_TotalImpuestosRetenidos = 100.00m;
+        n.Deduc_TotalOtrasDeducciones = 0m;
         n.percepcion[0].TipoPercepcion = "999";
         Assert.Equal("TipoPercepcion Invalida 999", CC.valida(c.nominas12));
     }

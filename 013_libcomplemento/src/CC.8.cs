@@ -300,7 +300,7 @@ namespace lib_complemento
         if(ded.TipoDeduccion=="002") d2+=ded.Importe; else d1+=ded.Importe;
         if(ded.TipoDeduccion=="006") d4+=ded.Importe;
       }
-      if((d2+d1)!=d3) return "No coincide totales de deducciones";
+      if(d1!=nom5.Deduc_TotalOtrasDeducciones || d2!=nom5.Deduc_TotalImpuestosRetenidos) return "No coincide totales de deducciones";
       // TotalImpuestosRetenidos may be non-zero only when at least one 002 deduction exists.
       if(d2==0) if(nom5.Deduc_TotalImpuestosRetenidos!=0) return "NO debe haber atributo TotalImpuestosRetenidos en Deducciones si no hay Deduccion con TipoDeduccion=002";
 
