@@ -86,7 +86,7 @@ namespace lib_complemento {
 		if (en.ambito != "") if (!lib_q.Q.dentro(en.ambito, "local,federal")) error = error + "Ambito invalido" + lf;
 		// Unlike ambito, estado has no empty allowance and must be one of the listed three-letter
 		// codes.
-		if (!lib_q.Q.dentro(en.estado, "AGU,BCN,BCS,CAM,CHP,CHH,COA,COL,DIF,DUR,GUA,GRO,HID,JAL,MEX,MIC,MOR,NAY,NLE,OAX,PUE,QTO,ROO,SLP,SIN,SON,TAB,TAM,TLA,VER,YUC,ZAC")) error = error + "estado invalido" + en.estado + lf;
+		if (!lib_q.Q.dentro(en.estado, "AGU,BCN,BCS,CAM,CHP,CHH,COA,COL,DIF,DUR,GUA,GRO,HID,JAL,MEX,MIC,MOR,NAY,NLE,OAX,PUE,QUE,ROO,SLP,SIN,SON,TAB,TAM,TLA,VER,YUC,ZAC")) error = error + "estado invalido" + en.estado + lf;
 	  }
 
 	  // Each rule below returns its single numbered message on the first violation and drops
