@@ -57,7 +57,7 @@ namespace lib_complemento {
       }
       if (cce.Observaciones != "") {
         sb.Append("Observaciones=\"");
-        sb.Append(cce.Observaciones);
+        sb.Append(R.b(cce.Observaciones));
         sb.Append("\" ");
       }
       sb.Append(">\n");
@@ -195,7 +195,7 @@ namespace lib_complemento {
         }
         if (cce.Dest_Nombre != "") {
           sb.Append("Nombre=\"");
-          sb.Append(cce.Dest_Nombre);
+          sb.Append(R.b(cce.Dest_Nombre));
           sb.Append("\" ");
         }
         sb.Append(">\n");
@@ -485,11 +485,11 @@ namespace lib_complemento {
       sb.Append("<terceros:PorCuentadeTerceros  ");
       sb.Append("version=\"1.1\" ");
       sb.Append("rfc=\"");
-      sb.Append(terceros.rfc);
+      sb.Append(R.b(terceros.rfc));
       sb.Append("\" ");
       if (terceros.nombre != "") {
         sb.Append("nombre=\"");
-        sb.Append(terceros.nombre);
+        sb.Append(R.b(terceros.nombre));
         sb.Append("\" ");
       }
       sb.Append(" >\n");
@@ -694,7 +694,7 @@ namespace lib_complemento {
         s += "PaymentTerm Type invalid\n";
       if (det.term_dias <= 0)
         s += "PaymentTerm Days ZERO\n";
-      if (!Q.dentro(det.ACharge_Type, "ALLOWNCE_GLOBAL,CHARGE_GLOBAL"))
+      if (!Q.dentro(det.ACharge_Type, "ALLOWNCE_GLOBAL,ALLOWANCE_GLOBAL,CHARGE_GLOBAL"))
         s += "AllowanceCharge Type invalid\n";
       if (!Q.dentro(det.ACharge_settlement, "BILL_BACK,OFF_INVOICE"))
         s += "AllowanceCharge settlement invalid\n";
