@@ -622,7 +622,7 @@ return "";
 } catch(Exception e) {
 string t=e.ToString();
 int w=t.IndexOf(" at System");
-if(w<0)return "";
+if(w<0)w=t.Length;
 t=t.Substring(0,w);
 w=t.IndexOf(":");
 if(w > 0)t=t.Substring(w+1);
@@ -1852,6 +1852,7 @@ buf+="Descuento=  "+c1.descuento+"   motivo= "+c1.desc_motivo+lf;
 buf+="Subtotal=  "+c1.subtotal+"   total= "+c1.total+"   "+c1.moneda+"  tipoCambio= "+c1.tipo_cambio+lf;
 buf+="LugarExpedicion= "+c1.lugar_exp+lf;
 buf+="Num Cert CFDI= "+c1.num_cert+lf;
+if(c1.receptor_dom!=null){
 buf+="Domicilio receptor  calle= "+
     c1.receptor_dom.calle+"  "+
     c1.receptor_dom.noExterior+"  "+
@@ -1862,6 +1863,7 @@ buf+=c1.receptor_dom.colonia+"   "+
     c1.receptor_dom.estado+
     c1.receptor_dom.pais+"  "+
     c1.receptor_dom.cp+lf;
+}
 foreach(lib_ef32.eConcepto cp in c1.conceptos)
  buf+=crea_txtConc(cp);
 if(c1.iva_reten>0||c1.isr_reten>0)

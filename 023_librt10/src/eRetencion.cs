@@ -423,7 +423,7 @@ namespace lib_rt10
                 // becomes " Data at the root level is invalid.".
                 String txt = e.ToString();
                 int pos = txt.IndexOf(" at System");
-                if (pos < 0) return "";
+                if (pos < 0) pos = txt.Length;
                 txt = txt.Substring(0, pos);
                 pos = txt.IndexOf(":");
                 if (pos > 0) txt = txt.Substring(pos + 1);
