@@ -502,8 +502,9 @@ namespace lib_ef32pdf
                         str1 = Q.editn(con.valor_unit, format);
                         x = pf.pg_text_d(str1, 1520, y, 1800);
                         int x4 = pf.pg_text_d(Q.editn(con.importe, format), 1810, y, 2050);
-                        // The row height is taken from the tallest wrapped cell among description,
-                        // unit price and amount.
+                        // The row height is taken from the tallest wrapped cell among unit,
+                        // description, unit price and amount.
+                        if (x1 > k) k = x1;
                         if (x2 > k) k = x2;
                         if (x > k) k = x;
                         if (x4 > k) k = x4;
@@ -655,10 +656,12 @@ namespace lib_ef32pdf
                         y7 = y;
                     }
                     // If the QR (placed 500 units below x8) would fall into the bottom 600 units
-                    // of the page, a second break check is made.
+                    // of the page, a new page is started and the QR area moves to its top.
                     if ((x8 + 500) > (y_fin - 600))
                     {
-                        this.brincapag(pf, 400, ref y, y_ini, y_fin);
+                        this.brincapag(pf, y_fin, ref y, y_ini, y_fin);
+                        x8 = y;
+                        y7 = y;
                     }
                     // A non-empty return from the barcode call is an error and ends the whole
                     // document.
