@@ -377,6 +377,7 @@ namespace lib_ef33html
                 process.StartInfo.RedirectStandardInput = true;
 
                 process.Start();
+                process.BeginErrorReadLine();
 
                 // The HTML is written as UTF-8 to match "--encoding utf8".
                 StreamWriter streamWriter = new StreamWriter(process.StandardInput.BaseStream, Encoding.UTF8);
@@ -391,6 +392,10 @@ namespace lib_ef33html
                     // PDF.
                     process.StandardOutput.BaseStream.CopyTo(memoryStream);
                     pdf = memoryStream.ToArray();
+                    if (pdf.Length == 0)
+                    {
+                        pdf = null;
+                    }
                 }
             }
             catch (Exception)
