@@ -424,6 +424,7 @@ namespace lib_ef33pdf
                             // row-height check at the end of the row.
                             y9 = pf.pg_text_c(c.Unidad.ToLower()+"\nsat: "+c.ClaveUnidad,210,y6,350);
                             y11 = y9 * 35;
+                            if (y9 > x09) x09 = y9;
 
                             paso = c.ClaveProdServ+"  ";
                             if (c.NoIdentificacion != "") paso = paso + c.NoIdentificacion + "  ";
@@ -445,9 +446,9 @@ namespace lib_ef33pdf
                             un = Q.editn(c.ValorUnitario, forma5);
                             x15 = pf.pg_text_d(un, 1520, y6, 1800);
                             int x18 = pf.pg_text_d(Q.editn(c.Importe, forma6),1810,y6, 2050);
-                            // The row height is the tallest of the description, unit price and
-                            // amount cells. The quantity height starts x09, so all wrapped cells
-                            // fit before the next row.
+                            // The row height is the tallest of the unit, description, unit price
+                            // and amount cells. The quantity height starts x09, so all wrapped
+                            // cells fit before the next row.
                             if (x1 > x09) x09 = x1;
                             if (x15 > x09) x09 = x15;
                             if (x18 > x09) x09 = x18;
@@ -603,11 +604,13 @@ namespace lib_ef33pdf
                                 shot2 = y6;
                             }
                             // The QR is drawn 500 units below the totals block. If that would fall
-                            // within 600 units of y_fin, a page break is attempted first. Because
-                            // shot is not updated here, the QR still uses the old totals position.
+                            // within 600 units of y_fin, the page is turned first and the QR
+                            // anchor moves to the new page.
                             if (shot + 500 > y_fin - 600)
                             {
-                                brincapag(pf, 400, ref y6, y_ini, y_fin);
+                                brincapag(pf, y_fin, ref y6, y_ini, y_fin);
+                                shot = y6;
+                                shot2 = y6;
                             }
                             paso = pf.pdf_doc.barcode2("QR", "BLACK", 1700, shot + 500, 130, 130, codbarra);
                             if (paso != "") return "Error Codigo Barra = " + paso + "  y=" + y6.ToString()+"  y8="+shot.ToString();
@@ -890,9 +893,9 @@ namespace lib_ef33pdf
                         // A cut is made at len1, but when the characters at len1 and len1+1 are
                         // both spaces the line is cut right there. Otherwise the cut moves back to
                         // the last space before len1. If that space is at index 0 or there is
-                        // none, the word is split hard at len1. This check reads paso[len1 + 1],
-                        // so paso must be at least len1 + 2 characters long here.
-                        if (paso[shot] != ' ' || paso[shot + 1] != ' ')
+                        // none, the word is split hard at len1. A space at len1 that is the last
+                        // character is also cut right there.
+                        if (paso[shot] != ' ' || (shot + 1 < paso.Length && paso[shot + 1] != ' '))
                         {
                             int shot1 = paso.Substring(0, shot).LastIndexOf(' ');
                             if (shot1 > 0) shot = shot1;
