@@ -140,13 +140,13 @@ namespace lib_jpg33
             // SelectSingleNode returns null when a node is missing, so reading .Value throws on an
             // absent attribute.
             var rfcEmisor = doc1.SelectSingleNode("//retencion:Emisor/@RFCEmisor", xnm4).Value;
-            if (doc1.SelectSingleNode("//retencion:Receptor/Nacional", xnm4) != null) // NACIONAL
+            if (doc1.SelectSingleNode("//retencion:Receptor/retencion:Nacional", xnm4) != null) // NACIONAL
             {
-                rfcRe = doc1.SelectSingleNode("//retencion:Receptor/Nacional/@RFCRecep", xnm4).Value;
+                rfcRe = doc1.SelectSingleNode("//retencion:Receptor/retencion:Nacional/@RFCRecep", xnm4).Value;
             }
-            else if (doc1.SelectSingleNode("//retencion:Receptor/Extranjero", xnm4) != null) // EXTRANJERO
+            else if (doc1.SelectSingleNode("//retencion:Receptor/retencion:Extranjero", xnm4) != null) // EXTRANJERO
             {
-                rfcExt = doc1.SelectSingleNode("//retencion:Receptor/Extranjero/@NumRegIdTrib", xnm4).Value;
+                rfcExt = doc1.SelectSingleNode("//retencion:Receptor/retencion:Extranjero/@NumRegIdTrib", xnm4).Value;
                 rfcExt = lib_q.Q.editc(rfcExt, "x(20)");
             }
             string UUID = doc1.SelectSingleNode("//tfd:TimbreFiscalDigital/@UUID", xnm4).Value;
