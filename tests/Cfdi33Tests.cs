@@ -150,6 +150,16 @@ public class Cfdi33Tests
     }
 
     [Fact]
+    public void UltimaParcialidadYPagoConImpuestosPasan()
+    {
+        var c = Lee(Pago.Replace("ImpSaldoAnt=\"270.00\"", "ImpSaldoAnt=\"100.00\"").Replace("ImpSaldoInsoluto=\"170.00\"", "ImpSaldoInsoluto=\"0.00\""), false);
+        Assert.Matches("ImpSaldoInsoluto=\" *0.00\"", lib_pago10.ePagos10.genXML(c.pago10));
+        c.pago10.lPagos[0].listaImp.Add(new lib_pago10.eImpuestosPago { tipo = "R", Impuesto = "001", Importe = 10.00m });
+        c.pago10.lPagos[0].listaImp.Add(new lib_pago10.eImpuestosPago { tipo = "T", Impuesto = "002", Importe = 16.00m });
+        Assert.Equal("", lib_pago10.ePagos10.valida(c.pago10));
+    }
+
+    [Fact]
     public void LeeNomina12YRechazaClaveMala()
     {
         var c = Lee(Nomina, false);

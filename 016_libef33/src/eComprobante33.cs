@@ -1899,7 +1899,7 @@ namespace lib_ef33
 
                            // Before the PPD rules run, both saldo anterior and the amount paid
                            // must be positive. So the zero checks further down can only fail on
-                           // NumParcialidad or on a zero saldo insoluto.
+                           // NumParcialidad or on a missing saldo insoluto.
                            if (doc.ImpSaldoAnt <= 0)
                                return "PAG099 Pago:DoctoRelacionado:ImpSaldoAnt debe ser mayor que CERO";
 
@@ -1921,8 +1921,8 @@ namespace lib_ef33
                                return "PAG099 Pago:DoctoRelacionado:ImpSaldoAnt tiene mas de " +
                                       decimal_doc + " decimales";
 
-                           // A zero saldo insoluto is rejected for PPD even though it is not
-                           // negative, unlike other payment methods.
+                           // For PPD the saldo insoluto must be written; a zero value is accepted,
+                           // as for other payment methods.
                            if (doc.MetodoDePagoDR == "PPD") {
                                if (doc.NumParcialidad == 0)
                                    return "PAG099 Pago:DoctoRelacionado:NumParcialidad se debe " +
@@ -1932,7 +1932,7 @@ namespace lib_ef33
                                    return "PAG099 Pago:DoctoRelacionado:ImpSaldoAnt se debe registrar " +
                                           "si MetodoDePagoDR es PIP o PPD";
 
-                               if (doc.ImpSaldoInsoluto == 0)
+                               if (n4.Attributes["ImpSaldoInsoluto"] == null)
                                    return "PAG099 Pago:DoctoRelacionado:ImpSaldoInsoluto se " +
                                           "debe registrar si MetodoDePagoDR es PIP o PPD";
                            }

@@ -416,15 +416,15 @@ public class ePago10
                             cad.Append(cp.NumParcialidad.ToString());
                             cad.Append("\" ");
                         }
-                        if (!Q.dentro(cp.MonedaDR, "MXN,XXX"))
+                        if (cp.MonedaDR != c.MonedaP)
                         {
                             cad.Append("TipoCambioDR=\"");
                             cad.Append(Q.editn(cp.TipoCambioDR, decimales));
                             cad.Append("\" ");
                         }
-                        // A zero or negative amount omits the attribute completely instead of
-                        // writing 0. valida rejects zero ImpSaldoAnt and ImpPagado, but
-                        // ImpSaldoInsoluto of 0 is accepted and therefore is never written.
+                        // A zero or negative ImpSaldoAnt or ImpPagado omits the attribute completely
+                        // instead of writing 0; valida rejects both. ImpSaldoInsoluto of 0 is
+                        // accepted and is written as 0.
                         if (cp.ImpSaldoAnt > 0)
                         {
                             cad.Append("ImpSaldoAnt=\"");
@@ -437,7 +437,7 @@ public class ePago10
                             cad.Append(Q.editn(cp.ImpPagado, decimales1));
                             cad.Append("\" ");
                         }
-                        if (cp.ImpSaldoInsoluto > 0)
+                        if (cp.ImpSaldoInsoluto >= 0)
                         {
                             cad.Append("ImpSaldoInsoluto=\"");
                             cad.Append(Q.editn(cp.ImpSaldoInsoluto, decimales1));
@@ -587,9 +587,7 @@ public class ePago10
                     if (DOM.valida_moneda(dp.MonedaDR) != "") return "PAG099 MonedaDR invalida " + dp.MonedaDR;
                     int dec_dp = DOM.decimales_moneda(dp.MonedaDR);
                     // TipoCambioDR is required exactly when the document currency differs from the
-                    // payment currency. genXML, however, writes it whenever MonedaDR is not MXN or
-                    // XXX, so a non-MXN document paid in the same currency passes here with no
-                    // rate and is still written with TipoCambioDR="0"-style output.
+                    // payment currency. genXML applies the same test when it writes TipoCambioDR.
                     if (p.MonedaP != dp.MonedaDR)
                     {
                          if  (dp.TipoCambioDR <= 0)  return "PAG099 se debe registrar TipoCambioDR si MonedaDR es distinta a MonedaP en Pagos";
@@ -620,12 +618,11 @@ public class ePago10
                         if (dp.NumParcialidad == 0)
                             return "PAG099 Pago:DoctoRelacionado:NumParcialidad se debe registrar si MetodoDePagoDR es PIP o PPD";
                         // ImpSaldoAnt was already required to be above zero, so this branch only
-                        // adds the NumParcialidad test. A zero ImpSaldoInsoluto is rejected for
-                        // PIP and PPD, which means a final instalment that leaves a zero balance
-                        // cannot pass under those methods.
+                        // adds the NumParcialidad test. A zero ImpSaldoInsoluto is accepted for
+                        // PIP and PPD, so a final instalment that leaves a zero balance can pass.
                         if (dp.ImpSaldoAnt == 0)
                             return "PAG099 Pago:DoctoRelacionado:ImpSaldoAnt se debe registrar si MetodoDePagoDR es PIP o PPD";
-                        if (dp.ImpSaldoInsoluto == 0)
+                        if (dp.ImpSaldoInsoluto < 0)
                             return "PAG099 Pago:DoctoRelacionado:ImpSaldoInsoluto se debe registrar si MetodoDePagoDR es PIP o PPD";
 
                     }
@@ -669,10 +666,10 @@ public class ePago10
                     if (R.dec1(imp.Importe) > dec_pag)
                         return "PAG099 Pago:Impuesto:Retencion:Importe de " + imp.Impuesto + " tiene mas decimales que permitidos por Moneda";
                     tot += imp.Importe;
+                    tot1 += imp.Importe;
                 }
-                // tot1 is zeroed above and never added to, so this check passes only when the
-                // withheld-tax amounts sum to zero; any positive retention Importe makes valida
-                // return this error.
+                // tot1 accumulates the same withheld-tax amounts as tot, so this check compares
+                // the two sums.
                 if (tot != tot1)
                     return "PAG099 Pago:Impuestos:TotalImpuestosRetenidos NO es la suma de Retenciones";
                 tot = 0;   // Total traslados
@@ -688,9 +685,10 @@ public class ePago10
                     if (R.dec1(imp.Importe) > dec_pag)
                         return "PAG099 Pago:Impuestos:Traslado:Importe tiene mas decimales que permitidos por moneda";
                         tot += imp.Importe;
+                        tot2 += imp.Importe;
                 }
-                // tot2 is likewise never accumulated, so any positive transferred-tax Importe
-                // fails here, the same as for retentions above.
+                // tot2 likewise accumulates the transferred-tax amounts, the same as for
+                // retentions above.
                 if (tot != tot2)
                     return "PAG099  Pago:Impuestos:TotalImpuestosTrasladados NO es la suma de Traslado";
             }
