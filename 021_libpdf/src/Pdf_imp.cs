@@ -299,10 +299,11 @@ namespace lib_pdf
 			if (str.Length <= 0)
 				return (0);
 		
-			// Wrapped text does not set has_page. A document holding only render output is
-			// therefore not closed by pg_print.
+			// Wrapped text sets has_page. A document holding only render output is
+			// therefore closed by pg_print.
 			int r = -85;
 			r = pdf_doc.render4(str, x1, y1, x2);						// despliega un texto
+			has_page = true;
 			return r;
 		}
 
@@ -321,6 +322,7 @@ namespace lib_pdf
 
 			int r = -85;
 			r = pdf_doc.render4(str, x1, y1, x2, largo);						// despliega un texto
+			has_page = true;
 			return r;
 		}
 
