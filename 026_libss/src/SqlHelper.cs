@@ -373,11 +373,12 @@ public DataTable sql_datatable(string s, int t)
 public Dictionary<string, string> LlenarDict(string nom1, string nom2, string sel)
     { /* LlenarDict */
     Dictionary<string, string> d = new Dictionary<string, string>();
+    MySqlDataReader dr1 = null;
 
     try
         {
         MySqlCommand cmd1 = new MySqlCommand(sel, Connection);
-        MySqlDataReader dr1 = cmd1.ExecuteReader();
+        dr1 = cmd1.ExecuteReader();
         while (dr1.Read())
             {
             d.Add(dr1.GetString(dr1.GetOrdinal(nom1)), dr1.GetString(dr1.GetOrdinal(nom2)));
@@ -388,6 +389,7 @@ public Dictionary<string, string> LlenarDict(string nom1, string nom2, string se
         }
     catch (System.Exception ex)
         {
+        if (dr1 != null) dr1.Close();
         err_txt = "LlenarDict (" + nom1 + "," + nom2 + ") " + sel + "   " + ex.Message;
         // A duplicate key in the result also ends up here, and then the dictionary holds the rows
         // read so far plus the marker entry "NO Hay" -> "XXX". Callers check for that key to
@@ -404,11 +406,12 @@ public Dictionary<string, string> LlenarDict(string nom1, string nom2, string se
 public System.Collections.Hashtable LlenarHash(string nom1, string nom2, string s)
     { /* LlenarHash */
     System.Collections.Hashtable h1 = new System.Collections.Hashtable();
+    MySqlDataReader dr1 = null;
 
     try
         {
         MySqlCommand cmd1 = new MySqlCommand(s, Connection);
-        MySqlDataReader dr1 = cmd1.ExecuteReader();
+        dr1 = cmd1.ExecuteReader();
         while (dr1.Read())
             {
             h1.Add(dr1.GetString(dr1.GetOrdinal(nom1)), dr1.GetString(dr1.GetOrdinal(nom2)));
@@ -418,6 +421,7 @@ public System.Collections.Hashtable LlenarHash(string nom1, string nom2, string 
         }
     catch (System.Exception ex)
         {
+        if (dr1 != null) dr1.Close();
         err_txt = "LlenarHash: " + ex.Message;
         // Same marker as LlenarDict. Hashtable.Add also throws on a duplicate key.
         h1.Add("NO Hay", "XXX");
@@ -432,10 +436,11 @@ public List<string> LlenarLista(string sel, string nom)
     { /* LlenarLista */
     List<string> lista = new List<string>();
     int hm = 0;
+    MySqlDataReader dr1 = null;
     try
         {
         MySqlCommand cmd1 = new MySqlCommand(sel, Connection);
-        MySqlDataReader dr1 = cmd1.ExecuteReader();
+        dr1 = cmd1.ExecuteReader();
         int j;
         while (dr1.Read())
             {
@@ -450,6 +455,7 @@ public List<string> LlenarLista(string sel, string nom)
         }
     catch (System.Exception ex)
         {
+        if (dr1 != null) dr1.Close();
         err_txt = "LlenarLista (" + nom + ") " + sel + "   " + ex.Message;
         return null;
         }
@@ -467,7 +473,7 @@ public string[] Llenar(string sel, string nom)
     int hm = 0;
     int j;
     MySqlCommand cmd1;
-    MySqlDataReader dr1;
+    MySqlDataReader dr1 = null;
     int gh1;
     try
         {
@@ -490,6 +496,7 @@ public string[] Llenar(string sel, string nom)
         }
     catch (System.Exception ex)
         {
+        if (dr1 != null) dr1.Close();
         err_txt = "Llenar: " + ex.Message;
         return null;
         }
@@ -512,10 +519,11 @@ public string[] sql_row(string sel, String[] nom)
     string nom1;
     int j;
     int hm = 0;
+    MySqlDataReader dr1 = null;
     try
         {
         MySqlCommand cmd1 = new MySqlCommand(sel, Connection);
-        MySqlDataReader dr1 = cmd1.ExecuteReader();
+        dr1 = cmd1.ExecuteReader();
         if(!dr1.Read())
             {
             dr1.Close();
@@ -533,6 +541,7 @@ public string[] sql_row(string sel, String[] nom)
         }
     catch (System.Exception ex)
         {
+        if (dr1 != null) dr1.Close();
         err_txt = "sql_row: " + ex.Message;
         return null;
         }
