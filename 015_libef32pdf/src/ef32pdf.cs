@@ -473,18 +473,16 @@ namespace lib_ef32pdf
                     Decimal k1 = 0;
                     // k becomes 1 if any unit price has a third or later decimal digit. For
                     // example, 12.345 * 100 = 1234.5, which differs from its truncation 1234.
-                    foreach (eConcepto con1 in c1.conceptos)
+                    foreach (eConcepto con in c1.conceptos)
                     {
-                        eConcepto con = con1;
                         k1 = Math.Truncate(con.valor_unit * 100);
                         if (k1 != (con.valor_unit * 100)) k = 1;
                     }
                     if (k == 0) format = "zzzzz,zzz.99";
                     int x;
                     string str1 = "";
-                    foreach (eConcepto con2 in c1.conceptos)
+                    foreach (eConcepto con in c1.conceptos)
                     {
-                        eConcepto con = con2;
                         // In "U" mode, items for perceptions 41 and 42 are hidden, matching the
                         // filter in imp_nomina.
                         if (nom_conceptos=="U")
@@ -604,9 +602,8 @@ namespace lib_ef32pdf
                     Boolean flag_iva = false;
                     Decimal k4 = 0;
                     Decimal k5 = 0;
-                    foreach (eImpuestosTras impTras2 in c1.impuestos)
+                    foreach (eImpuestosTras impTras in c1.impuestos)
                     {
-                        eImpuestosTras impTras = impTras2;
                         k4 = k4 + impTras.importe;
                         if (impTras.clave == "IVA")
                         {
@@ -616,9 +613,8 @@ namespace lib_ef32pdf
                     }
                     if (c1.implocal != null)
                     {
-                        foreach (eIMPLocal lloc2 in c1.implocal)
+                        foreach (eIMPLocal lloc in c1.implocal)
                         {
-                            eIMPLocal lloc = lloc2;
                             if (lloc.tipo == "R")
                                 k3 = k3 + lloc.importe;
                             else
@@ -693,16 +689,14 @@ namespace lib_ef32pdf
                     {
                         msg = msg + "ISR Retenido  $" + Q.editn(c1.isr_reten, "zzzzz,zzz.99") + "\n";
                     }
-                    foreach (eImpuestosTras impTras2 in c1.impuestos)
+                    foreach (eImpuestosTras impTras in c1.impuestos)
                     {
-                        eImpuestosTras impTras = impTras2;
                         msg = msg + impTras.clave + "   " + impTras.tasa + "%  $" + Q.editn(impTras.importe, "zzzzz,zzz.99") + "\n";
                     }
                     if (c1.implocal != null)
                     {
-                        foreach (eIMPLocal lloc2 in c1.implocal)
+                        foreach (eIMPLocal lloc in c1.implocal)
                         {
-                            eIMPLocal lloc = lloc2;
                             if (lloc.tipo == "R")
                                 msg = msg + "Retencion:  " + lloc.clave + "   $" + Q.editn(lloc.importe, "zzzzz,zzz.99") + "\n";
                             else

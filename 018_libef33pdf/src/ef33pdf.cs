@@ -401,9 +401,8 @@ namespace lib_ef33pdf
                         // This first pass only decides the unit-price format. If any unit price
                         // has more than two decimals, every row uses four decimals, so the column
                         // stays aligned.
-                        foreach (eConcepto33 xc in c1.conceptos)
+                        foreach (eConcepto33 c in c1.conceptos)
                         {
-                            eConcepto33 c = (eConcepto33)xc;
                             // For example, 12.345 × 100 = 1234.5, which truncates to 1234. The
                             // values differ, so the four-decimal format is chosen.
                             d1 = Math.Truncate(c.ValorUnitario * 100);
@@ -415,9 +414,8 @@ namespace lib_ef33pdf
 
                         string detalle = "";
                         int y9 = 0;
-                        foreach (eConcepto33 xc in c1.conceptos)
+                        foreach (eConcepto33 c in c1.conceptos)
                         {
-                            eConcepto33 c = (eConcepto33)xc;
                             x09 = pf.pg_text_c(c.Cantidad.ToString(),80,y6,200);
 
                             // The unit cell height is kept in y11 as a height (lines × 35) for the
@@ -432,9 +430,8 @@ namespace lib_ef33pdf
                             if (c.predial != "") paso = paso + " Complemento Predial: " + c.predial;
                             if (c.inf_adu != null)
                             {
-                                foreach (eInf_aduanera33 z in c.inf_adu)
+                                foreach (eInf_aduanera33 ze in c.inf_adu)
                                 {
-                                    eInf_aduanera33 ze = (eInf_aduanera33)z;
                                     paso = paso + "   Pedimento " + ze.pedimento + "   ";
                                 }
                             }
@@ -500,9 +497,8 @@ namespace lib_ef33pdf
                             if (c.impu != null && c.impu.Count > 0)
                             {
                                 detalle = "";
-                                foreach (eImpConc33 ix in c.impu)
+                                foreach (eImpConc33 im in c.impu)
                                 {
-                                    eImpConc33 im = (eImpConc33)ix;
                                     paso = "trasladado";
                                     if (im.tipo == "R") paso = "Retenido";
                                     detalle = detalle + "Impuesto  " + paso + " " + 
@@ -563,9 +559,8 @@ namespace lib_ef33pdf
                         // "R" counts as withheld and every other type as transferred.
                         if (c1.implocal != null)
                         {
-                            foreach (eIMPLocal xi in c1.implocal)
+                            foreach (eIMPLocal il in c1.implocal)
                             {
-                                eIMPLocal il = (eIMPLocal)xi;
                                 if (il.tipo == "R") tot_det_r += il.importe;
                                 else tot_det_t += il.importe;
                             }
