@@ -165,7 +165,7 @@ namespace lib_pdf
 			if (pdf_doc == null)
 				return (-82);
 			
-			var r = (int)-85;
+			int r = -85;
 			// Only the first character of box is passed on, so an empty string throws here.
 			r = pdf_doc.pg_image(arch,  x1,  y1,  x2,  y2,  box[0]);
 			has_page = true;
@@ -217,9 +217,7 @@ namespace lib_pdf
 			// when no document is open.
 			if (str.Length > 4000)									// texto muy Largo.
 				return (-1);
-			int lx = (int)x1;
-			int ly = (int)y1;
-			if (lx < 0 || ly < 0 || lx > X_MAX || ly > Y_MAX)
+			if (x1 < 0 || y1 < 0 || x1 > X_MAX || y1 > Y_MAX)
 				return (-2);										// Fuera de los limites.
 			if (pg_abierto == 'N')
 				return (-99);										// no abierto.
@@ -229,8 +227,8 @@ namespace lib_pdf
 			if (str.Length <= 0)
 				return (0);
 		
-			var r = (int)-85;
-			r = pdf_doc.text2(str, lx, ly);							// despliega un texto
+			int r = -85;
+			r = pdf_doc.text2(str, x1, y1);							// despliega un texto
 			has_page = true;
 			return r;
 		}
@@ -243,9 +241,7 @@ namespace lib_pdf
 			// 4000.
 			if (str.Length > 8000)									// texto muy Largo.
 				return (-1);
-			int lx = (int)x1;
-			int ly = (int)y1;
-			if (lx < 0 || ly < 0 || lx > X_MAX || ly > Y_MAX)
+			if (x1 < 0 || y1 < 0 || x1 > X_MAX || y1 > Y_MAX)
 				return (-2);										// Fuera de los limites.
 			if (pg_abierto == 'N')
 				return (-99);										// no abierto.
@@ -256,9 +252,9 @@ namespace lib_pdf
 			if (str.Length <= 0)
 				return (0);
 		
-			var r = (int)-85;
+			int r = -85;
 
-			r = pdf_doc.text3(str, lx, ly, x2);								// despliega un texto
+			r = pdf_doc.text3(str, x1, y1, x2);								// despliega un texto
 			has_page = true;
 			return r;
 		}

@@ -587,8 +587,7 @@ namespace lib_pdf
         {
             if (x < 10 || x > this.size_x)
                 return -1;
-            double x_in = (double)x;
-            return (int)(x_in / 3.527777);
+            return (int)(x / 3.527777);
         }
         /// <summary>
         /// Turns a position in tenths of a millimetre, measured from the top, into PDF points
@@ -605,16 +604,12 @@ namespace lib_pdf
             if (y_in < 10 || y_in > this.size_y)
                 return -2;
 
-            double x_ina, y_ina;
             // PDF puts its origin at the bottom, so y is flipped against the page height before
             // scaling.
             int y_in2 = this.size_y - y_in;
 
-            x_ina = (double)x_in;
-            x_out = (int)(x_ina / 3.5277777);
-
-            y_ina = (double)y_in2;
-            y_out = (int)(y_ina / 3.5277777);
+            x_out = (int)(x_in / 3.5277777);
+            y_out = (int)(y_in2 / 3.5277777);
             return 0;
         }
         /// <summary>
