@@ -3,7 +3,7 @@ using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
 // Plantillas que faltaban, segun la cadena original de CFDI 3.2 y sus complementos (SAT, Anexo 20).
-// Los numeros son indices de la tabla de nombres de staticData (Cfdi32Xslt.13.cs).
+// Los numeros son indices de la tabla de nombres de staticData (Cfdi32Xslt.Nombres.cs).
 public static partial class Cfdi32Xslt {
 
     // notariospublicos:DatosNotario
