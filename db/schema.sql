@@ -8,7 +8,7 @@ create database if not exists efact_lrfc;
 create database if not exists catdom;
 create database if not exists efact0;
 
--- eComprobante.Graba (014), sin base: la conexion de efact4
+-- eComprobante.Graba (lib_ef32), sin base: la conexion de efact4
 create table if not exists efact4.comprobantes (
   cm_id int auto_increment primary key,
   cm_emp_id varchar(20),
@@ -44,7 +44,7 @@ create table if not exists efact4.comprobantes (
   xa_fecha datetime
 );
 
--- eRetencion.Graba (023)
+-- eRetencion.Graba (lib_rt10)
 create table if not exists efact4.retenciones (
   rt_id int auto_increment primary key,
   rt_emp_id varchar(20),
@@ -75,7 +75,7 @@ create table if not exists efact4.retenciones (
   rt_serie_sat varchar(20)
 );
 
--- lee_cadena/pon_cadena (014, 023), sin base: la conexion de efact4
+-- lee_cadena/pon_cadena (lib_ef32, lib_rt10), sin base: la conexion de efact4
 create table if not exists efact4.cadenas (
   ca_id int,
   ca_tipo varchar(1),
@@ -152,7 +152,7 @@ create table if not exists efact0.servers (
   svr_tipo varchar(3)
 );
 
--- DOM.valida_cp2 (031): catalogo SAT c_CodigoPostal
+-- DOM.valida_cp2 (lib_domicilio): catalogo SAT c_CodigoPostal
 create table if not exists catdom.c_CodigoPostal (
   cp_codigo varchar(5) primary key
 );

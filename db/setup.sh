@@ -1,6 +1,6 @@
 #!/bin/bash
 # Arranca MariaDB en esta maquina (sin systemd), da a root la clave de Lib.Data.ConnectionStrings
-# (010_LibData/src/ConnectionStrings.cs) por TCP en localhost y carga db/schema.sql. Se puede repetir.
+# (Lib.Data/src/ConnectionStrings.cs) por TCP en localhost y carga db/schema.sql. Se puede repetir.
 set -e
 cd "$(dirname "$0")"
 if ! mariadb-admin ping >/dev/null 2>&1; then

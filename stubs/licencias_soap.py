@@ -1,4 +1,4 @@
-# Sustituye al servicio SOAP de licencias CartaPorteSoap (metodo Timbres) que llama 027_licencias
+# Sustituye al servicio SOAP de licencias CartaPorteSoap (metodo Timbres) que llama licencias
 # por dorviVex.CartaPorteSoapClient. Siempre rechaza: cada respuesta lleva el RFC pedido y la
 # licencia rechazada en Error, Estatus y Mensaje; nunca da una licencia valida.
 # Uso: python3 stubs/licencias_soap.py [puerto]   (por omision 18081, el de licencias.exe.config)

@@ -7,7 +7,7 @@ using Lib.Data;
 using MySql.Data.MySqlClient;
 using Xunit;
 
-// CFDI 3.3 (016, 013, 020, 031, 018). Las que validan catalogos usan el MariaDB de db/setup.sh (.ci/run).
+// CFDI 3.3 (lib_ef33, lib_complemento, lib_pago10, lib_domicilio, lib_ef33pdf). Las que validan catalogos usan el MariaDB de db/setup.sh (.ci/run).
 public class Cfdi33Tests
 {
     const string Uuid = "6F1B2C3D-4E5F-4A6B-8C7D-9E0F1A2B3C4D";

@@ -1,7 +1,7 @@
 using lib_cfdi33Xslt;
 using Xunit;
 
-// Cadena original 3.3 por cfdi33Xslt.calc_cadena_orig, como la pide sellaTimbra33 (028).
+// Cadena original 3.3 por cfdi33Xslt.calc_cadena_orig, como la pide sellaTimbra33.
 public class Cfdi33XsltTests
 {
     const string Cfdi = @"<cfdi:Comprobante xmlns:cfdi=""http://www.sat.gob.mx/cfd/3"" xmlns:pago10=""http://www.sat.gob.mx/Pagos"" Version=""3.3"" Serie=""A"" Folio=""7"" Fecha=""2019-05-10T10:00:00"" FormaPago=""01"" NoCertificado=""30001000000300023708"" SubTotal=""300.00"" Moneda=""MXN"" Total=""338.00"" TipoDeComprobante=""I"" MetodoPago=""PUE"" LugarExpedicion=""01000"" Sello=""x"">

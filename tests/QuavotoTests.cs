@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using lib_genpdf;
 using Xunit;
 
-// quavoto.exe (001) contra el stand-in de timbrado y el MariaDB de .ci/run; lib_genpdf.genpdf.creaPdf (011).
+// quavoto.exe contra el stand-in de timbrado y el MariaDB de .ci/run; lib_genpdf.genpdf.creaPdf.
 public class QuavotoTests
 {
     // La factura 3.3 de Cfdi33Tests, sellada y sin timbre.
