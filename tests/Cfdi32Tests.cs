@@ -62,6 +62,15 @@ public class Cfdi32Tests
     }
 
     [Fact]
+    public void TextoDeComercioExteriorLlevaElNumeroInterior()
+    {
+        var c = Lee(Timbrado);
+        c.cce = new lib_complemento.ComercioExterior { Dest_NumeroExterior = "5", Dest_NumeroInterior = "B" };
+        string t = eComprobante.crea_txt_general(c);
+        Assert.Contains("NumeroExterior= 5   NumeroInterior= B", t);
+    }
+
+    [Fact]
     public void GrabaYCadenas()
     {
         var s = new ss();

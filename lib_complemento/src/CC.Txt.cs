@@ -268,7 +268,7 @@ namespace lib_complemento
             s = s + "Nombre= " + cce.Dest_Nombre + lf;
             s = s + "Calle= " + cce.Dest_Calle + "   ";
             s = s + "NumeroExterior= " + cce.Dest_NumeroExterior + "   ";
-            s = s + "NumeroInterior= " + cce.Dest_NumeroExterior + lf;
+            s = s + "NumeroInterior= " + cce.Dest_NumeroInterior + lf;
             s = s + "Colonia= " + cce.Dest_Colonia + lf;
             s = s + "Localidad= " + cce.Dest_Localidad + lf;
             s = s + "Referencia= " + cce.Dest_Referencia + lf;
