@@ -52,8 +52,9 @@ public class QuavotoTests
         Assert.Contains("5A4B2C1D-0000-4000-8000-123456789ABC", Texto(pdf));
         string d = Quavoto(RetencionesTests.Sellada(RetencionesTests.Nueva()), "NO");
         Assert.False(File.Exists(Path.Combine(d, "f.xml.pdf")));
-        Assert.Equal("", genpdf.creaPdf(File.ReadAllText(Path.Combine(d, "f.xml.xml")), out pdf, null, "", 0, 0, true, false));
+        Assert.Equal("", genpdf.creaPdf(File.ReadAllText(Path.Combine(d, "f.xml.xml")), out pdf, null, "", 0, 0, true, true));
         Assert.Contains("BBB010101BB1", Texto(pdf));
+        Assert.Contains("Cancelada en SAT", Texto(pdf));
         Assert.Equal("XML no tiene timbre", genpdf.creaPdf(Sellada33, out pdf, null, "", 0, 0, true, false));
     }
 

@@ -143,7 +143,7 @@ namespace lib_genpdf
                 lib_rt10.eRetencion ret = new lib_rt10.eRetencion();
                 mensaje = lib_rt10.eRetencion.lee_xml(ret, "0", "CFDI", xml1);
                 if (mensaje != "") return mensaje;
-                mensaje = lib_rt10.eRetencion.crea_pdf(ret, out bPdf, logo1, extLogo, yIni, yFin, true, false);
+                mensaje = lib_rt10.eRetencion.crea_pdf(ret, out bPdf, logo1, extLogo, yIni, yFin, recuadro, cancelada);
                 return mensaje;
             }
             else
