@@ -38,6 +38,7 @@ public class Ef33HtmlTests
         foreach (string s in new[] { "folio: 17", "emisor_rfc: AAA010101AAA", "receptor_rfc: XOJI740919U48", "total: 270.00",
             "uuid: 6F1B2C3D-4E5F-4A6B-8C7D-9E0F1A2B3C4D", "almacen: Norte" })
             Assert.Contains(s, txt);
+        Assert.DoesNotContain("%%", txt);
     }
 
     [Fact]

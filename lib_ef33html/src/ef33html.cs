@@ -80,11 +80,12 @@ namespace lib_ef33html
                 decimal total_linea = c1.subtotal - c1.descuento;
                 
                 html_txt = html_txt.Replace("%%subtotal%%", Q.editn( c1.subtotal , fmt ) );
-                // When the discount is zero or negative, this placeholder is not replaced here.
+                // When the discount is zero or negative, this placeholder is left blank.
                 if (c1.descuento > 0 )
                 {
                     html_txt = html_txt.Replace("%%descuento%%", Q.editn( c1.descuento , fmt) );                    
                 }
+                else html_txt = html_txt.Replace("%%descuento%%", "");
                 
                 // IVA tasa y monto
                 decimal iva_tasa = 0;
