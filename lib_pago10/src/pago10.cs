@@ -282,9 +282,8 @@ public class ePago10
         }
 
         /// <summary>
-        /// Builds the pago10:Pagos fragment as text, without escaping, so values that contain
-        /// quotes or '&lt;' reach the XML unchanged. The namespace prefix must be declared by the
-        /// caller, for example with getNS("NS", ...).
+        /// Builds the pago10:Pagos fragment as text; free-text values are escaped with R.b. The
+        /// namespace prefix must be declared by the caller, for example with getNS("NS", ...).
         /// </summary>
         public static string genXML(ePagos10 p1)
         {
@@ -324,7 +323,7 @@ public class ePago10
                 if (c.NumOperacion != "")
                 {
                     cad.Append("NumOperacion=\"");
-                    cad.Append(c.NumOperacion); cad.Append("\" ");
+                    cad.Append(R.b(c.NumOperacion)); cad.Append("\" ");
                 }
                 if (c.RfcEmisorCtaOrd != "")
                 {
@@ -334,7 +333,7 @@ public class ePago10
                 if (c.NomBancoOrdExt != "")
                 {
                     cad.Append("NomBancoOrdExt=\"");
-                    cad.Append(c.NomBancoOrdExt);
+                    cad.Append(R.b(c.NomBancoOrdExt));
                     cad.Append("\" ");
                 }
                 if (c.CtaOrdenante != "")
@@ -370,7 +369,7 @@ public class ePago10
                 if (c.CadPago != "")
                 {
                     cad.Append("CadPago=\"");
-                    cad.Append(c.CadPago);
+                    cad.Append(R.b(c.CadPago));
                     cad.Append("\" ");
                 }
                 if (c.SelloPago != "")
@@ -393,13 +392,13 @@ public class ePago10
                         if (cp.Serie != "")
                         {
                             cad.Append("Serie=\"");
-                            cad.Append(cp.Serie);
+                            cad.Append(R.b(cp.Serie));
                             cad.Append("\" ");
                         }
                         if (cp.Folio != "")
                         {
                             cad.Append("Folio=\"");
-                            cad.Append(cp.Folio);
+                            cad.Append(R.b(cp.Folio));
                             cad.Append("\" ");
                         }
                         cad.Append("MonedaDR=\"");
