@@ -133,9 +133,12 @@ public class Cfdi33Tests
     {
         var c = Lee(Factura, false);
         c.uuid = "";
+        c.conceptos[0].predial = "101-22";
+        c.conceptos[1].impu.Add(new eImpConc33 { tipo = "T", Base = 50.00m, Impuesto = "003", TipoFactor = "Exento" });
         string xml = eComprobante33.genera_xml(c);
         var c2 = Lee(xml, false);
         Assert.Equal(270.00m, c2.total);
+        Assert.Equal("101-22", c2.conceptos[0].predial);
         Assert.Equal(2, c2.conceptos.Count);
         Assert.Equal(xml, eComprobante33.genera_xml(c2));
     }
@@ -147,6 +150,12 @@ public class Cfdi33Tests
         var p = Assert.Single(c.pago10.lPagos);
         Assert.Equal(100.00m, p.Monto);
         Assert.Equal(170.00m, Assert.Single(p.listaDocRel).ImpSaldoInsoluto);
+        p.NomBancoOrdExt = "Banco <A&B>";
+        p.listaDocRel[0].Serie = "A&B";
+        c.uuid = "";
+        var c2 = Lee(eComprobante33.genera_xml(c), false);
+        Assert.Equal("Banco <A&B>", c2.pago10.lPagos[0].NomBancoOrdExt);
+        Assert.Equal("A&B", c2.pago10.lPagos[0].listaDocRel[0].Serie);
     }
 
     [Fact]

@@ -3297,7 +3297,7 @@ namespace lib_ef33
                 // safe if R.b handles null.
                 if (R.b(con.predial) != "") {
                     sb.Append(
-                        "<cfdi:CuentaPredial numero=\"");
+                        "<cfdi:CuentaPredial Numero=\"");
                     sb.Append(R.b(con.predial));
                     sb.Append("\" />\n");
                 }
@@ -3366,10 +3366,10 @@ namespace lib_ef33
                         // at formatting.
                         c1.totIMPUreten += im.Importe;
                     }
-                    else {
+                    else if (im.TipoFactor != "Exento") {
                         // habia marks that at least one transfer exists. The transfer block is
-                        // then written even when it totals zero, for example with exempt or
-                        // zero-rate concepts.
+                        // then written even when it totals zero, for example with zero-rate
+                        // concepts. Exempt transfers stay on their concept only.
                         habia = true;
                         s = im.tipo + "|" + im.Impuesto + "|" + im.TipoFactor + "|" + im.TasaOCuota;
                         sumaImp(limp8, s, im.Importe);
@@ -3472,7 +3472,7 @@ namespace lib_ef33
                         sb.Append("\" ");
 
                         string TasaOCuota = imp33.TasaOCuota;
-                        // An empty rate, as for exempt transfers, is written as six zeros.
+                        // An empty rate is written as six zeros.
                         if (TasaOCuota == "") TasaOCuota = "0.000000";
                         sb.Append("TasaOCuota=\"");
                         sb.Append(TasaOCuota);
