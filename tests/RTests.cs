@@ -37,6 +37,27 @@ public class RTests
     }
 
     [Fact]
+    public void FechasFueraDeRangoDan1900()
+    {
+        DateTime f1900 = new DateTime(1900, 1, 1);
+        Assert.Equal(new DateTime(2024, 2, 29), R.ParseCompactDate("20240229"));
+        Assert.Equal(f1900, R.ParseCompactDate("20230230"));
+        Assert.Equal(f1900, R.ParseCompactDate("2023-04-31"));
+        Assert.Equal(new DateTime(2024, 2, 29, 23, 59, 59), R.str_dt("2024-02-29T23:59:59"));
+        Assert.Equal(f1900, R.str_dt("2023-04-31T10:00:00"));
+        Assert.Equal(f1900, R.str_dt("2023-04-30T24:00:00"));
+        Assert.Equal(f1900, R.str_dt("2023-04-30T10:60:00"));
+    }
+
+    [Fact]
+    public void ClavesGeneradasNoSeRepiten()
+    {
+        var claves = new System.Collections.Generic.HashSet<string>();
+        for (int i = 0; i < 300; i++) claves.Add(R.gen_pwd("JPEREZ", "Juan Perez"));
+        Assert.True(claves.Count > 250, claves.Count.ToString());
+    }
+
+    [Fact]
     public void TimbreFiscal11()
     {
         string uuid = "6F9B1A2C-1234-4ABC-8DEF-0123456789AB";

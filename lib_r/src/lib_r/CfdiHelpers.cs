@@ -409,7 +409,7 @@ namespace lib_r
             }
             if (i < 1900) return d;
             if (j < 1 || j > 12) return d;
-            if (k < 1 || k > 31) return d;
+            if (k < 1 || k > DateTime.DaysInMonth(i, j)) return d;
             d = new DateTime(i, j, k);
             return d;
         }
@@ -437,8 +437,8 @@ namespace lib_r
             int j1 = Q.char_to_num(a1[1].Substring(j, 2));
             int j2 = Q.char_to_num(a1[1].Substring(ju, 2));
             int j3 = Q.char_to_num(a1[1].Substring(seg, 2));
-            if (i1 < 1900 || i2 < 1 || i2 > 12 || i3 < 1 || i3 > 31 ||
-                j1 < 0 || j1 > 24 || j2 < 0 || j2 > 60 || j3 < 0 || j3 > 60) return bien;
+            if (i1 < 1900 || i2 < 1 || i2 > 12 || i3 < 1 || i3 > DateTime.DaysInMonth(i1, i2) ||
+                j1 < 0 || j1 > 23 || j2 < 0 || j2 > 59 || j3 < 0 || j3 > 59) return bien;
             DateTime dt1 = new DateTime(i1, i2, i3, j1, j2, j3);
             return dt1;
         }
@@ -816,8 +816,8 @@ namespace lib_r
         }
         public static int gen_l = 1;
         /// <summary>
-        /// Builds a 9-character password from both inputs, the rotating gen_l counter and one
-        /// random digit. Empty inputs return "".
+        /// Builds a 9-character password from both inputs, the rotating gen_l counter and five
+        /// random digits. Empty inputs return "".
         /// </summary>
         public static string gen_pwd(string user_cve, string user_nom)
         {
@@ -830,13 +830,13 @@ namespace lib_r
             char c1, c2, c3;
             int i;
             if (user_cve == "" || user_nom == "") return "";
-            byte[] rnd = new byte[1];
+            byte[] rnd = new byte[5];
             using (var rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
             {
                 rng.GetBytes(rnd);
             }
             int i1 = rnd[0];
-            // A single random byte reduced to 0-9 picks the position in each table.
+            // A random byte reduced to 0-9 picks the name position; each table below takes its own.
             i1 %= 10;
             // gen_l cycles 1 to 9 and then back to 0, one step per call, and is shared by every
             // caller.
@@ -891,18 +891,18 @@ namespace lib_r
              */
             s6.Append(c1);
             s6.Append(c3);
-            s6.Append(s1[n1]);
+            s6.Append(s1[rnd[1] % 10]);
             s6.Append(c2);
-            s6.Append(s4[n1]);
+            s6.Append(s4[rnd[2] % 10]);
             // user_cve[0] is used as is, without the case or character replacements applied to the
             // other characters.
             s6.Append(user_cve[0]);
-            s6.Append(s3[n1]);
-            s6.Append(s5[n1]);
+            s6.Append(s3[rnd[3] % 10]);
+            s6.Append(s5[rnd[4] % 10]);
             /*
              * Constantes
              */
-            i = n1 + 1;
+            i = rnd[4] % 10 + 1;
             // The last character is the next entry in the same table, wrapping from 9 to 0.
             if (i > 9) i = 0;
             s6.Append(s5[i]);
