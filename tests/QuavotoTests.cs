@@ -53,8 +53,9 @@ public class QuavotoTests
         string d = Quavoto(RetencionesTests.Sellada(RetencionesTests.Nueva()), "NO");
         Assert.False(File.Exists(Path.Combine(d, "f.xml.pdf")));
         Assert.Equal("", genpdf.creaPdf(File.ReadAllText(Path.Combine(d, "f.xml.xml")), out pdf, null, "", 0, 0, true, true));
-        Assert.Contains("BBB010101BB1", Texto(pdf));
-        Assert.Contains("Cancelada en SAT", Texto(pdf));
+        string t = Texto(pdf);
+        Assert.Contains("BBB010101BB1", t);
+        Assert.Contains("Cancelada en SAT", t);
         Assert.Equal("XML no tiene timbre", genpdf.creaPdf(Sellada33, out pdf, null, "", 0, 0, true, false));
     }
 
